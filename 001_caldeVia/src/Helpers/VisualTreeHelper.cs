@@ -8,6 +8,19 @@ namespace caldeVia.Helpers
     public static class VisualTreeHelper
     {
         /// <summary>
+        /// The nearest ancestor of type T, or null when there is none.
+        /// </summary>
+        public static T GetParent<T>(this Element element) where T : Element
+        {
+            var parent = element.Parent;
+            while (parent != null && !(parent is T))
+            {
+                parent = parent.Parent;
+            }
+            return (T)parent;
+        }
+
+        /// <summary>
         /// Lazy depth-first walk: each match is yielded before its own descendants, and nothing
         /// runs until the result is enumerated.
         /// </summary>

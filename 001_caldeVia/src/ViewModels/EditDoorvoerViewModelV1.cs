@@ -11,7 +11,7 @@ using Command = Xamarin.Forms.Command;
 using Color = Xamarin.Forms.Color;
 using Application = Xamarin.Forms.Application;
 using MessagingCenter = Xamarin.Forms.MessagingCenter;
-using caldeVia.DataStore;
+using static caldeVia.Helpers.PermissionManager;
 using caldeVia.Models;
 
 namespace caldeVia.ViewModels

@@ -286,7 +286,7 @@ namespace caldeVia.ViewModels
                             {
                                 foreach (int id in doorvoerIds)
                                 {
-                                    OpdrachtDoorvoer doorvoer = await sp.DownloadDoorvoer(id, token);
+                                    DoorvoerInfo doorvoer = await sp.DownloadDoorvoer(id, token);
                                     OpdrDoorvoer dv = Utilities.FromOpdrachtDoorvoer(doorvoer);
                                     App.Database.SaveOpdrDoorvoer(dv);
 

@@ -1,0 +1,25 @@
+using System;
+using System.Globalization;
+using System.IO;
+using Xamarin.Forms;
+
+namespace caldeVia.Converters
+{
+    /// <summary>
+    /// Shows stored image bytes; no bytes show no image.
+    /// </summary>
+    public class ByteArrayToImageSourceConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (!(value is byte[] bytes) || bytes.Length == 0)
+                return null;
+            return ImageSource.FromStream(() => new MemoryStream(bytes));
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

@@ -1,0 +1,87 @@
+extern alias service;
+using System;
+using System.IO;
+using System.Linq;
+using caldeVia.Helpers;
+using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using SellavioServer = service::SellavioService.SellavioServer;
+
+// Forms keeps static state (the host, DependencyService, MessagingCenter): one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace caldeVia.Tests
+{
+    /// <summary>
+    /// A new phone: an empty home folder, the service stand-in on a free loopback port that the
+    /// app's address points at, and the app started as the launcher starts it.
+    /// </summary>
+    sealed class Telefoon : IDisposable
+    {
+        public readonly SellavioServer Service;
+        public readonly string Home;
+
+        public Telefoon(bool start = true)
+        {
+            Home = Path.Combine(Path.GetTempPath(), "caldeVia-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Home);
+            Environment.SetEnvironmentVariable("HOME", Home);
+            Xamarin.Essentials.Connectivity.DeviceNetworkAccess = null;
+            Plugin.LatestVersion.CrossLatestVersion.StoreVersion = null;
+            ToastLog.Clear();
+            Service = SellavioServer.Start(0);
+            Settings.Url = Service.Url;
+            if (start)
+                Start();
+        }
+
+        /// <summary>Starts (or restarts) the app as the launcher does.</summary>
+        public void Start()
+        {
+            Host.Launch(typeof(caldeVia.Droid.MainActivity).Assembly);
+            Host.WaitIdle();
+        }
+
+        public Page Page => Host.CurrentPage;
+
+        /// <summary>Waits until the page with this title shows.</summary>
+        public Page WachtOp(string titel)
+        {
+            Assert.True(Host.WaitFor(() => Host.CurrentPage?.Title == titel, TimeSpan.FromSeconds(20)),
+                $"Page '{titel}' did not show; on screen:\n{string.Join("\n", Screen.Texts())}");
+            Host.WaitIdle();
+            return Host.CurrentPage;
+        }
+
+        /// <summary>Waits until an alert with this title has been shown, and returns it.</summary>
+        public Dialog WachtOpAlert(string titel)
+        {
+            Assert.True(Host.WaitFor(() => Host.Dialogs.Any(d => d.Title == titel), TimeSpan.FromSeconds(20)),
+                $"No alert '{titel}'; output:\n{string.Join("\n", Host.Output)}");
+            return Host.Dialogs.Last(d => d.Title == titel);
+        }
+
+        public void WachtOpToast(string tekst)
+        {
+            Assert.True(Host.WaitFor(() => ToastLog.Messages.Contains(tekst), TimeSpan.FromSeconds(20)),
+                $"No toast '{tekst}'; toasts:\n{string.Join("\n", ToastLog.Messages)}");
+        }
+
+        /// <summary>Logs in on the login page, as a user types and taps.</summary>
+        public void Login(string naam, string wachtwoord)
+        {
+            Screen.Type("Gebruikersnaam", naam);
+            Screen.Type("Wachtwoord", wachtwoord);
+            Screen.Tap("Login");
+        }
+
+        public void Dispose()
+        {
+            Host.WaitIdle();
+            Service.Dispose();
+            try { Directory.Delete(Home, true); } catch (IOException) { }
+        }
+    }
+}
