@@ -77,6 +77,29 @@ namespace caldeVia.Tests
             Screen.Tap("Login");
         }
 
+        /// <summary>Fills the content tables as Instellingen' "Verversen" does.</summary>
+        public void BasisGegevens()
+        {
+            var (fout, melding) = Host.InvokeAsync(() => new caldeVia.Data.ContentHelper().Sync()).GetAwaiter().GetResult();
+            Assert.False(fout, melding);
+            App.BasisGegevensGeladen = true;
+            Settings.BasisGegevensVersie = "1";
+        }
+
+        /// <summary>The back button of the navigation bar.</summary>
+        public void Terug()
+        {
+            Host.InvokeAsync(() => Host.Application.MainPage.Navigation.PopAsync()).GetAwaiter().GetResult();
+            Host.WaitIdle();
+        }
+
+        /// <summary>Taps the text shown in the list row of this item (a project or an item).</summary>
+        public void TikInRij(object item, string tekst)
+        {
+            Screen.Tap(Screen.Find<Label>(l => l.Text == tekst && Equals(l.BindingContext, item))
+                ?? throw new InvalidOperationException($"No '{tekst}' in the row of {item}"));
+        }
+
         public void Dispose()
         {
             Host.WaitIdle();

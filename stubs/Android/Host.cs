@@ -46,6 +46,8 @@ namespace Xamarin.Forms.Platform.Android
         {
             var type = FindLauncherActivity(appAssembly)
                 ?? throw new InvalidOperationException("No Activity with [Activity(MainLauncher = true)] found.");
+            // A phone always has the app's files folder (MyDocuments); .NET on Linux gives "" while ~/Documents is missing.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents"));
             Loop.Clear();
             lock (_output) _output.Clear();
             lock (_errors) _errors.Clear();

@@ -81,8 +81,8 @@ namespace Xamarin.Forms.Platform.Android
                         if (_queue.Count > 0) { next = _queue.Dequeue(); break; }
                         Timer due = null;
                         foreach (var t in _timers) if (due == null || t.Due < due.Due) due = t;
-                        var wait = due == null ? Timeout.InfiniteTimeSpan : due.Due - _clock.Elapsed;
-                        if (due != null && wait <= TimeSpan.Zero)
+                        var wait = due == null ? Timeout.Infinite : (int)Math.Ceiling((due.Due - _clock.Elapsed).TotalMilliseconds);
+                        if (due != null && wait <= 0)
                         {
                             _timers.Remove(due);
                             next = () => { if (due.Callback()) Reschedule(due); };

@@ -46,13 +46,7 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>A rough measure: text width by character count, one line per 20 units of height.</summary>
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
         {
-            string text = view switch
-            {
-                Label l => l.FormattedText?.ToString() ?? l.Text,
-                Button b => b.Text,
-                Entry e => string.IsNullOrEmpty(e.Text) ? e.Placeholder : e.Text,
-                _ => null,
-            };
+            var text = view is Entry e ? (string.IsNullOrEmpty(e.Text) ? e.Placeholder : e.Text) : Screen.TextOf(view);
             double w, h;
             if (view is Switch || view is ActivityIndicator || view is CheckBox) (w, h) = (48, 48);
             else if (view is Image) (w, h) = (100, 100);

@@ -93,6 +93,7 @@ namespace Xamarin.Forms.Platform.Android
             if (e == null || !seen.Add(e) || e is VisualElement v && !v.IsVisible) return;
             list.Add(e);
             if (e is ListView lv) foreach (var cell in Rows(lv)) Walk(cell, list, seen);
+            if (e is TableView tv) foreach (var (cell, _, _) in Rows(tv)) Walk(cell, list, seen);
             if (e is ViewCell vc) Walk(vc.View, list, seen);
             foreach (var child in ((IElementController)e).LogicalChildren.ToList()) Walk(child, list, seen);
         }
@@ -107,6 +108,13 @@ namespace Xamarin.Forms.Platform.Android
                 if (lv.IsGroupingEnabled)
                     foreach (var cell in (IEnumerable<Cell>)((ITemplatedItemsList<Cell>)items).GetGroup(i)) yield return cell;
             }
+        }
+
+        static IEnumerable<(Cell, int, int)> Rows(TableView tv)
+        {
+            var model = ((ITableViewController)tv).Model;
+            for (int s = 0; s < model.GetSectionCount(); s++)
+                for (int r = 0; r < model.GetRowCount(s); r++) yield return (model.GetCell(s, r), s, r);
         }
 
         static bool TryTap(Element e)
@@ -141,6 +149,12 @@ namespace Xamarin.Forms.Platform.Android
                         controller.NotifyRowTapped(at.Item1, at.Item2, cell);
                     }
                     else controller.NotifyRowTapped(rows.GetGlobalIndexOfItem(cell.BindingContext), cell);
+                    return true;
+                }
+                if (x is Cell row && row.Parent is TableView table)
+                {
+                    var (_, s, r) = Rows(table).First(t => t.Item1 == row);
+                    ((ITableViewController)table).Model.RowSelected(s, r);
                     return true;
                 }
             }
