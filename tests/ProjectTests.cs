@@ -1,5 +1,7 @@
+using System;
 using System.Linq;
 using caldeVia.Models;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 
@@ -8,16 +10,37 @@ namespace caldeVia.Tests
     /// <summary>J5 open, J6 create, J12 upload and J13 close a project.</summary>
     public class ProjectTests
     {
-        static Opdracht Project(string naam) =>
-            Host.Invoke(() => Screen.FindAll<Xamarin.Forms.Label>(l => l.Text == naam).Select(l => l.BindingContext).OfType<Opdracht>().FirstOrDefault());
+        static Opdracht Project(string naam) => Host.Invoke(() =>
+            Screen.FindAll<Label>(l => l.Text == naam).Select(l => l.BindingContext).OfType<Opdracht>().FirstOrDefault());
+
+        static Telefoon IngelogdMetBasis()
+        {
+            var telefoon = new Telefoon();
+            telefoon.Login("jan", "jan123");
+            telefoon.WachtOp("Projecten");
+            telefoon.BasisGegevens();
+            return telefoon;
+        }
+
+        /// <summary>Changes the sticker of an item in its form and saves it.</summary>
+        static void WijzigSticker(Telefoon telefoon, string project, int nummer, string sticker)
+        {
+            Screen.Tap(project);
+            telefoon.WachtOp("Sparingen");
+            Assert.True(Host.WaitFor(() => Screen.Find<Label>(l => l.BindingContext is OpdrDoorvoer) != null));
+            Screen.Tap(Screen.Find<Label>(l => l.BindingContext is OpdrDoorvoer d && d.DoorvoerNummer == nummer));
+            telefoon.WachtOp(project == "Kantoor Havenstraat" ? "Doorvoer instellen" : "Sparing");
+            Screen.Type("Sticker", sticker);
+            Screen.Tap("Opslaan");
+            telefoon.WachtOp("Sparingen");
+            telefoon.Terug();
+            telefoon.WachtOp("Projecten");
+        }
 
         [Fact]
         public void Open_VerversenEnTikken_DownloadtProjectNaarProjecten()
         {
-            using var telefoon = new Telefoon();
-            telefoon.Login("jan", "jan123");
-            telefoon.WachtOp("Projecten");
-            telefoon.BasisGegevens();
+            using var telefoon = IngelogdMetBasis();
 
             Screen.Tap("Open");
             telefoon.WachtOp("Project openen");
@@ -42,16 +65,104 @@ namespace caldeVia.Tests
         }
 
         [Fact]
-        public void Open_ZonderBasisgegevens_StuurtNaarInstellingen()
+        public void Open_ZonderBasisgegevensOfNietMeerToegewezen()
         {
             using var telefoon = new Telefoon();
             telefoon.Login("jan", "jan123");
             telefoon.WachtOp("Projecten");
 
             Screen.Tap("Open");
-
             Assert.Equal("Ververs eerst bij de Instellingen de basisgegevens.", telefoon.WachtOpAlert("Nog geen basisgegevens").Message);
             telefoon.WachtOp("Instellingen");
+            telefoon.Terug();
+
+            telefoon.BasisGegevens();
+            Screen.Tap("Open");
+            telefoon.WachtOp("Project openen");
+            Screen.Tap("Verversen");
+            telefoon.WachtOpToast("3 projecten zijn toegevoegd. ");
+            lock (telefoon.Service.Store.Lock)
+                telefoon.Service.Store.Project(103).Gebruikers.Clear();
+
+            Screen.Tap("School Het Anker");
+
+            telefoon.WachtOpToast("Dit project was niet meer aan u toegewezen en is daarom verwijderd");
+            Assert.DoesNotContain("School Het Anker", Screen.Texts());
+            Assert.Null(App.Database.GetOpdracht(103));
+        }
+
+        [Fact]
+        public void MaakProject_MetNaamOpDienstEnInProjecten_ZonderNaamMelding()
+        {
+            using var telefoon = IngelogdMetBasis();
+
+            Screen.Tap("Maak project");
+            telefoon.WachtOp("Project toevoegen");
+            Screen.Tap("Opslaan");
+            Assert.Equal("Vul minimaal de naam van het project in.", telefoon.WachtOpAlert("Fout").Message);
+
+            Screen.Type("Naam project", "Nieuwbouw Noord");
+            Screen.Type("Ruimte", "Kelder");
+            Screen.Tap("Opslaan");
+
+            telefoon.WachtOp("Projecten");
+            Assert.True(Host.WaitFor(() => Project("Nieuwbouw Noord") != null));
+            var opdracht = Project("Nieuwbouw Noord");
+            var opDienst = telefoon.Service.Store.Project(opdracht.Id);
+            Assert.Equal(("Nieuwbouw Noord", "Kelder", "B100"), (opDienst.NaamProject, opDienst.RuimteOmschrijving, opDienst.BedrijfId));
+            Assert.True(opdracht.CheckedOut);
+        }
+
+        [Fact]
+        public void Opslaan_StuurtGewijzigdeSparingEnSluiten_ChecktIn()
+        {
+            using var telefoon = IngelogdMetBasis();
+            telefoon.ProjectOpenen("Zorgcentrum De Linde");
+            WijzigSticker(telefoon, "Zorgcentrum De Linde", 1, "S-0001B");
+            var project = Project("Zorgcentrum De Linde");
+            Assert.True(project.UnsavedItems);
+
+            telefoon.TikInRij(project, "Opslaan");
+
+            telefoon.WachtOpToast("Project opgeslagen.\nNieuwe/gewijzigde doorvoeren: 1\nVerwijderde doorvoeren: 0");
+            lock (telefoon.Service.Store.Lock)
+                Assert.Equal("S-0001B", telefoon.Service.Store.Project(101).Doorvoeren.Single(d => d.DoorvoerNummer == 1).StickerNummer);
+            Assert.Empty(App.Database.GetUpdatedOpdrDoorvoeren(101));
+
+            project = Project("Zorgcentrum De Linde");
+            telefoon.TikInRij(project, "Sluiten");
+
+            Assert.Equal("Wilt u dit project sluiten?", telefoon.WachtOpAlert("Project sluiten").Message);
+            Assert.True(Host.WaitFor(() => Project("Zorgcentrum De Linde") == null));
+            Assert.False(telefoon.Service.Store.Project(101).CheckedOut);
+        }
+
+        [Fact]
+        public void Opslaan_DienstWegOfTweedeTegelijk_BlijftGewijzigd()
+        {
+            using var telefoon = IngelogdMetBasis();
+            telefoon.ProjectOpenen("Zorgcentrum De Linde");
+            telefoon.ProjectOpenen("Kantoor Havenstraat");
+            WijzigSticker(telefoon, "Zorgcentrum De Linde", 1, "S-A");
+            WijzigSticker(telefoon, "Kantoor Havenstraat", 1, "S-B");
+
+            // Both taps land before the first upload's service call returns: only one runs.
+            Host.Invoke(() =>
+            {
+                telefoon.TikInRij(Project("Zorgcentrum De Linde"), "Opslaan");
+                telefoon.TikInRij(Project("Kantoor Havenstraat"), "Opslaan");
+            });
+            telefoon.WachtOpToast("Project opgeslagen.\nNieuwe/gewijzigde doorvoeren: 1\nVerwijderde doorvoeren: 0");
+            Host.WaitIdle();
+            Assert.Empty(App.Database.GetUpdatedOpdrDoorvoeren(101));
+            Assert.Single(App.Database.GetUpdatedOpdrDoorvoeren(102));
+
+            telefoon.Service.Dispose();
+            telefoon.TikInRij(Project("Kantoor Havenstraat"), "Opslaan");
+
+            Assert.StartsWith("Fout bij ophalen gegevens\n(", telefoon.WachtOpAlert("Fout").Message);
+            Assert.Single(App.Database.GetUpdatedOpdrDoorvoeren(102));
+            Assert.True(Project("Kantoor Havenstraat").UnsavedItems);
         }
     }
 }

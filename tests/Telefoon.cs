@@ -28,6 +28,9 @@ namespace caldeVia.Tests
             Home = Path.Combine(Path.GetTempPath(), "caldeVia-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Home);
             Environment.SetEnvironmentVariable("HOME", Home);
+            // Pages and view models of the previous phone stop receiving messages.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Xamarin.Essentials.Connectivity.DeviceNetworkAccess = null;
             Plugin.LatestVersion.CrossLatestVersion.StoreVersion = null;
             ToastLog.Clear();
@@ -84,6 +87,22 @@ namespace caldeVia.Tests
             Assert.False(fout, melding);
             App.BasisGegevensGeladen = true;
             Settings.BasisGegevensVersie = "1";
+        }
+
+        /// <summary>
+        /// Opens a project as a user does (Open, Verversen, tap it) and returns to Projecten.
+        /// </summary>
+        public void ProjectOpenen(string naam)
+        {
+            Screen.Tap("Open");
+            WachtOp("Project openen");
+            Screen.Tap("Verversen");
+            Assert.True(Host.WaitFor(() => Screen.Texts().Contains(naam), TimeSpan.FromSeconds(20)));
+            ToastLog.Clear();
+            Screen.Tap(naam);
+            WachtOpToast("Project gedownload");
+            Terug();
+            WachtOp("Projecten");
         }
 
         /// <summary>The back button of the navigation bar.</summary>

@@ -11,11 +11,10 @@ namespace caldeVia.Views
     {
         public DoorvoerLijst(caldeVia.Models.Opdracht item)
         {
-            // Parses the XAML, which assigns its own DoorvoerLijstViewModel as BindingContext.
+            // The view model is created here only: a second one from the XAML would stay subscribed
+            // to the item messages with an empty list.
             InitializeComponent();
             DoorvoerLijstViewModel viewmodel = new DoorvoerLijstViewModel { CurrentOpdracht = item, Navigation = this.Navigation };
-            // Must follow InitializeComponent, or the XAML-created view model, lacking
-            // CurrentOpdracht and Navigation, would replace this one.
             BindingContext = viewmodel;
         }
     }
