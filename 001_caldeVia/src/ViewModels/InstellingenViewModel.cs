@@ -256,7 +256,7 @@ namespace caldeVia.ViewModels
 
                             if (App.Database.GetAllUsers().Count == 0)
                             {
-                                Settings.Monteur = "";
+                                Monteur = Settings.Monteur = "";
                                 App.GetLoginPage();
                             }
                             AccountItems = new ObservableCollection<Gebruiker>(App.Database.GetAllUsers());
@@ -267,6 +267,7 @@ namespace caldeVia.ViewModels
                         fout = true;
                         msg = " (" + e.Message + ")";
                     }
+                    MessagingCenter.Send(new Message(), "AccountsGewijzigd");
                     Busy = false;
                     if (fout)
                         await Application.Current.MainPage.DisplayAlert("Fout", "Fout bij uitloggen." + msg, "OK");
