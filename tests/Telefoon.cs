@@ -28,9 +28,6 @@ namespace caldeVia.Tests
             Home = Path.Combine(Path.GetTempPath(), "caldeVia-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Home);
             Environment.SetEnvironmentVariable("HOME", Home);
-            // Pages and view models of the previous phone stop receiving messages.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             Xamarin.Essentials.Connectivity.DeviceNetworkAccess = null;
             Plugin.LatestVersion.CrossLatestVersion.StoreVersion = null;
             ToastLog.Clear();
@@ -45,6 +42,9 @@ namespace caldeVia.Tests
         {
             Host.Launch(typeof(caldeVia.Droid.MainActivity).Assembly);
             Host.WaitIdle();
+            // Pages and view models of a previous start (another database) stop receiving messages.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         public Page Page => Host.CurrentPage;
@@ -53,7 +53,7 @@ namespace caldeVia.Tests
         public Page WachtOp(string titel)
         {
             Assert.True(Host.WaitFor(() => Host.CurrentPage?.Title == titel, TimeSpan.FromSeconds(20)),
-                $"Page '{titel}' did not show; on screen:\n{string.Join("\n", Screen.Texts())}");
+                $"Page '{titel}' did not show; on screen:\n{string.Join("\n", Screen.Texts())}\nErrors:\n{string.Join("\n", Host.Errors.Select(e => e.ToString()))}");
             Host.WaitIdle();
             return Host.CurrentPage;
         }

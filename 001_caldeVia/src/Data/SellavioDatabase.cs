@@ -523,8 +523,10 @@ namespace caldeVia.Data
                     merk = new ContentV2MerkenApp() { UserId = bedrijfId, Afwerking = afwerking, Merknaam = materiaal, Synced = false };
                 }
 
-                // Both branches go through Insert, including the one with an existing entry.
-                SaveContentV2MerkenApp(merk);
+                if (merk.Id != 0)
+                    _database.Update(merk);
+                else
+                    SaveContentV2MerkenApp(merk);
                 return materiaal;
             }
         }

@@ -6,12 +6,12 @@ namespace caldeVia.Models
     public class OpdrDoorvoer
     {
         /// <summary>
-        /// Each new instance starts with ServerId -1 and its own fresh GUID string in Uid, so two
-        /// instances never share a Uid unless one is copied.
+        /// Each new instance starts with ServerId 0 (not yet known to the server) and its own fresh
+        /// GUID string in Uid, so two instances never share a Uid unless one is copied.
         /// </summary>
         public OpdrDoorvoer()
         {
-            ServerId = -1;
+            ServerId = 0;
             Uid = Guid.NewGuid().ToString();
         }
         /// <summary>

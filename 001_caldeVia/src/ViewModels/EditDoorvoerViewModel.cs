@@ -613,7 +613,7 @@ namespace caldeVia.ViewModels
         public ICommand WisInvoerCommand { get; set; }
         private void WisInvoer()
         {
-            WandVloerItems = App.Database.GetObjecten();
+            WandVloerItems = App.Database.GetObjectenV2();
 
             // Resets every field to its empty state. The photos go back to null, and the shown
             // placeholder comes from the getters.

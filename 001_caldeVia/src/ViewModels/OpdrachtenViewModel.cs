@@ -391,6 +391,7 @@ namespace caldeVia.ViewModels
                             if (res.Updated == true)
                             {
                                 opdd.Gewijzigd = false;
+                                opdd.ServerId = res.ResultId;
                                 App.Database.SaveOpdrDoorvoer(opdd);
                                 counter++;
                                 // Progress counts only updated records, e.g. 3 of 4 gives 0.75;

@@ -1,0 +1,286 @@
+using System;
+using System.IO;
+using System.Linq;
+using caldeVia.Controls;
+using caldeVia.Helpers;
+using caldeVia.Models;
+using caldeVia.Views;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using ZXing.Net.Mobile.Forms;
+using Xunit;
+
+namespace caldeVia.Tests
+{
+    /// <summary>J7 the item list, J8 the item form, J9 the version-1 form.</summary>
+    public class DoorvoerTests
+    {
+        /// <summary>Jan with base data and the project open, on its item list.</summary>
+        static Telefoon OpLijst(string project = "Zorgcentrum De Linde")
+        {
+            var telefoon = new Telefoon();
+            telefoon.Login("jan", "jan123");
+            telefoon.WachtOp("Projecten");
+            telefoon.BasisGegevens();
+            telefoon.ProjectOpenen(project);
+            Screen.Tap(project);
+            telefoon.WachtOp("Sparingen");
+            Assert.True(Host.WaitFor(() => Rij(1) != null));
+            return telefoon;
+        }
+
+        static Label Rij(int nummer) =>
+            Screen.Find<Label>(l => l.BindingContext is OpdrDoorvoer d && d.DoorvoerNummer == nummer && l.Text == nummer.ToString());
+
+        static DropdownView Keuze(string label) => Screen.Find<DropdownView>(d => d.DropdownLabel == label);
+
+        /// <summary>Taps a choice field and picks from the action sheet it shows.</summary>
+        static void Kies(string label, string keuze)
+        {
+            Host.ActionSheetAnswer = a => keuze;
+            try
+            {
+                var dropdown = Keuze(label);
+                Screen.Tap(Screen.Find<Label>(l => l.GestureRecognizers.Count > 0 && l.GetParent<DropdownView>() == dropdown));
+                Assert.True(Host.WaitFor(() => Keuze(label).SelectedText == keuze));
+                Host.WaitIdle();
+            }
+            finally
+            {
+                Host.ActionSheetAnswer = null;
+            }
+        }
+
+        /// <summary>The photo of the item form under this caption.</summary>
+        static Image Foto(string label) => Screen.Find<Label>(l => l.Text == label).Parent.LogicalChildren.OfType<Image>().Single();
+
+        static OpdrDoorvoer Opgeslagen(int opdracht, int nummer) =>
+            App.Database.GetOpdrDoorvoeren(opdracht).SingleOrDefault(d => d.DoorvoerNummer == nummer);
+
+        [Fact]
+        public void Lijst_OpNummerMetKleurbalkenFotoEnLocatie()
+        {
+            using var telefoon = OpLijst();
+
+            var nummers = Screen.FindAll<Label>(l => l.BindingContext is OpdrDoorvoer d && l.Text == d.DoorvoerNummer.ToString()).Select(l => l.Text);
+            Assert.Equal(new[] { "1", "2", "3" }, nummers);
+            var balken = Screen.FindAll<BoxView>(b => b.BindingContext is OpdrDoorvoer d && d.DoorvoerNummer == 1);
+            Assert.Equal(new[] { Color.Green, Color.Transparent }, balken.Select(b => b.Color));
+            var beelden = Screen.FindAll<Image>(i => i.BindingContext is OpdrDoorvoer d && d.DoorvoerNummer == 1);
+            Assert.True(beelden[0].IsVisible);
+            Assert.NotNull(beelden[1].Source);
+
+            Screen.Tap(Rij(1));
+            telefoon.WachtOp("Sparing");
+            Assert.IsType<EditDoorvoer>(telefoon.Page);
+        }
+
+        [Fact]
+        public void Toevoegen_KeuzesGetallenOpmerkingMerkEnFoto_Opgeslagen()
+        {
+            using var telefoon = OpLijst();
+            var camera = Directory.CreateDirectory(Path.Combine(telefoon.Home, "Camera")).FullName;
+            File.WriteAllBytes(Path.Combine(camera, "foto.png"), new byte[] { 9, 8, 7 });
+
+            Screen.Tap("Toevoegen");
+            telefoon.WachtOp("Sparing");
+            Assert.Equal("4", Screen.Find<Entry>(e => e.Placeholder == "Sparing").Text);
+            Screen.Type("Sticker", "S-9");
+            Screen.Type("Locatie", "Gang");
+            Kies("Object", "Wand");
+            Kies("Soort doorvoer", "Kunststof leiding");
+            Kies("Soort sparing", "Kernboring");
+            Kies("Afdichting", "Brandmanchet");
+            Kies("Isolatie", "Steenwol");
+            Kies("Afwerking", "Coating");
+            Screen.Type("Diameter", "110");
+            Screen.Type("Aantal", "2");
+
+            Kies("Merk", "Anders, nl...");
+            Assert.True(Host.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 1));
+            var popup = (MateriaalPopupView)PopupNavigation.Instance.PopupStack[0];
+            Host.Invoke(() => popup.FindByName<Entry>("txtMateriaal").Text = "Eigen Coating");
+            Screen.Tap(popup.FindByName<Button>("btnToevoegen"));
+            Assert.True(Host.WaitFor(() => Keuze("Merk").SelectedText == "Eigen Coating"));
+            Assert.Contains("Eigen Coating", Keuze("Merk").Items);
+
+            Screen.Tap("Geen");
+            telefoon.WachtOp("Opmerkingen");
+            Screen.Type("Opmerkingen", "Let op: leiding");
+            Screen.Tap("OK");
+            telefoon.WachtOp("Sparing");
+            Assert.Contains("Let op: leiding", Screen.Texts());
+
+            var fotoVoor = Foto("Foto voor");
+            var leeg = fotoVoor.Source;
+            Screen.Tap(fotoVoor);
+            Assert.True(Host.WaitFor(() => fotoVoor.Source != leeg));
+
+            Screen.Tap("Opslaan");
+            telefoon.WachtOp("Sparingen");
+            Assert.True(Host.WaitFor(() => Rij(4) != null));
+            var doorvoer = Opgeslagen(101, 4);
+            Assert.Equal(("S-9", "Gang", "Wand", "Kunststof leiding", "Kernboring", "Brandmanchet", "Steenwol", "Coating"),
+                (doorvoer.StickerNummer, doorvoer.Locatie, doorvoer.WandVloer, doorvoer.SoortDoorvoer, doorvoer.SoortSparing, doorvoer.Afdichting, doorvoer.Isolatie, doorvoer.Afwerking));
+            Assert.Equal(("Eigen Coating", 110, 2, "Let op: leiding"), (doorvoer.Materiaal, doorvoer.DoorvoerDiameter, doorvoer.AantalDoorvoeren, doorvoer.Opmerkingen));
+            Assert.Equal(new byte[] { 9, 8, 7 }, doorvoer.FotoVoor);
+            Assert.True(doorvoer.Gewijzigd);
+            Assert.Contains("Eigen Coating", App.Database.GetMerkenV2(101, "Coating"));
+        }
+
+        [Fact]
+        public void Bewerken_KeuzeHogerLegtLagereLijstenOpnieuw_AnnuleerVraagtAlleenBijWijziging()
+        {
+            using var telefoon = OpLijst();
+            Screen.Tap(Rij(1));
+            telefoon.WachtOp("Sparing");
+
+            Screen.Tap("Annuleer");
+            telefoon.WachtOp("Sparingen");
+            Assert.Empty(Host.Dialogs);
+
+            Screen.Tap(Rij(1));
+            telefoon.WachtOp("Sparing");
+            Assert.Equal(new[] { "Kabelbundel", "Kunststof leiding" }, Keuze("Soort doorvoer").Items);
+            Kies("Object", "Vloer");
+            Assert.Equal(new[] { "Metalen leiding" }, Keuze("Soort doorvoer").Items);
+            Assert.Equal("Metalen leiding", Keuze("Soort doorvoer").SelectedText);
+            Assert.Equal(new[] { "Kernboring", "Sparingruimte" }, Keuze("Soort sparing").Items);
+
+            Host.AlertAnswer = a => false;
+            try
+            {
+                Screen.Tap("Annuleer");
+                Assert.Equal("Annuleren", telefoon.WachtOpAlert("Annuleren").Title);
+                Host.WaitIdle();
+                Assert.Equal("Sparing", telefoon.Page.Title);
+            }
+            finally
+            {
+                Host.AlertAnswer = null;
+            }
+            Screen.Tap("Annuleer");
+            telefoon.WachtOp("Sparingen");
+            Assert.Equal("Wand", Opgeslagen(101, 1).WandVloer);
+            Assert.False(Opgeslagen(101, 1).Gewijzigd);
+        }
+
+        [Fact]
+        public void Verwijderen_NieuwAlleenLokaal_GeuploadOokOpDienst()
+        {
+            using var telefoon = OpLijst();
+            void NieuweSparing(string sticker)
+            {
+                Screen.Tap("Toevoegen");
+                telefoon.WachtOp("Sparing");
+                Screen.Type("Sticker", sticker);
+                Screen.Tap("Opslaan");
+                telefoon.WachtOp("Sparingen");
+            }
+            void Verwijder(int nummer)
+            {
+                Assert.True(Host.WaitFor(() => Rij(nummer) != null));
+                Screen.Tap(Rij(nummer));
+                telefoon.WachtOp("Sparing");
+                Screen.Tap("Verwijderen");
+                telefoon.WachtOpAlert("Verwijderen");
+                telefoon.WachtOp("Sparingen");
+            }
+            int OpDienst() { lock (telefoon.Service.Store.Lock) return telefoon.Service.Store.Project(101).Doorvoeren.Count; }
+            Opdracht Project() => Screen.Find<Label>(l => l.Text == "Zorgcentrum De Linde").BindingContext as Opdracht;
+
+            NieuweSparing("S-LOKAAL");
+            Verwijder(4);
+            Assert.Null(App.Database.GetOpdrDoorvoeren(-1).FirstOrDefault(d => d.StickerNummer == "S-LOKAAL"));
+            Assert.Empty(App.Database.GetUpdatedOpdrDoorvoeren(101));
+
+            NieuweSparing("S-DIENST");
+            telefoon.Terug();
+            telefoon.TikInRij(Project(), "Opslaan");
+            Assert.True(Host.WaitFor(() => OpDienst() == 4));
+            Assert.True(Host.WaitFor(() => !Project().UnsavedItems));
+
+            Screen.Tap("Zorgcentrum De Linde");
+            telefoon.WachtOp("Sparingen");
+            Verwijder(4);
+            Assert.True(App.Database.GetUpdatedOpdrDoorvoeren(101).Single().Verwijderd);
+            telefoon.Terug();
+            telefoon.TikInRij(Project(), "Opslaan");
+
+            Assert.True(Host.WaitFor(() => OpDienst() == 3));
+            Assert.True(Host.WaitFor(() => !App.Database.GetUpdatedOpdrDoorvoeren(101).Any()));
+        }
+
+        [Fact]
+        public void Fotos_CameraAlbumBekijkenVerwijderen_StickerScannen()
+        {
+            using var telefoon = new Telefoon(start: false);
+            Settings.DoorvoerQR = true;
+            telefoon.Start();
+            telefoon.Login("jan", "jan123");
+            telefoon.WachtOp("Projecten");
+            telefoon.BasisGegevens();
+            telefoon.ProjectOpenen("Zorgcentrum De Linde");
+            Screen.Tap("Zorgcentrum De Linde");
+            telefoon.WachtOp("Sparingen");
+            Screen.Tap("Toevoegen");
+            telefoon.WachtOp("Sparing");
+            var voor = Foto("Foto voor");
+            var na = Foto("Foto na");
+            var leegNa = na.Source;
+
+            // No photo in the camera: cancelled, the form stays as it is.
+            Screen.Tap(voor);
+            Host.WaitIdle();
+            Assert.Equal("Sparing", telefoon.Page.Title);
+
+            var camera = Directory.CreateDirectory(Path.Combine(telefoon.Home, "Camera")).FullName;
+            File.WriteAllBytes(Path.Combine(camera, "a.png"), new byte[] { 1, 2, 3 });
+            var leegVoor = voor.Source;
+            Screen.Tap(voor);
+            Assert.True(Host.WaitFor(() => voor.Source != leegVoor));
+            Screen.Tap("Album na");
+            Assert.True(Host.WaitFor(() => na.Source != leegNa));
+
+            Screen.Tap(voor);
+            Assert.True(Host.WaitFor(() => telefoon.Page is ImageViewPage));
+            Screen.Tap("Verwijder");
+            telefoon.WachtOp("Sparing");
+
+            Screen.Tap("Scan");
+            Assert.True(Host.WaitFor(() => telefoon.Page is ZXingScannerPage));
+            Host.Invoke(() => ((ZXingScannerPage)telefoon.Page).Deliver("S-QR-7"));
+            telefoon.WachtOp("Sparing");
+            Assert.Equal("S-QR-7", Screen.Find<Entry>(e => e.Placeholder == "Sticker").Text);
+
+            Screen.Tap("Opslaan");
+            telefoon.WachtOp("Sparingen");
+            var doorvoer = Opgeslagen(101, 4);
+            Assert.Null(doorvoer.FotoVoor);
+            Assert.Equal(new byte[] { 1, 2, 3 }, doorvoer.FotoNa);
+            Assert.Equal("S-QR-7", doorvoer.StickerNummer);
+        }
+
+        [Fact]
+        public void VersieEen_BewerkenViaV1Tabellen()
+        {
+            using var telefoon = OpLijst("Kantoor Havenstraat");
+            Screen.Tap(Rij(1));
+            telefoon.WachtOp("Doorvoer instellen");
+            Assert.IsType<EditDoorvoerV1>(telefoon.Page);
+            Assert.Equal(App.Database.GetObjecten(), Keuze("Object").Items);
+
+            Kies("Object", "Vloer");
+            Kies("Soort doorvoer", Keuze("Soort doorvoer").Items[0]);
+            Screen.Type("Locatie", "Meterkast links");
+            Screen.Tap("Opslaan");
+
+            telefoon.WachtOp("Sparingen");
+            var doorvoer = Opgeslagen(102, 1);
+            Assert.Equal(("Vloer", "Meterkast links"), (doorvoer.WandVloer, doorvoer.Locatie));
+            Assert.True(doorvoer.Gewijzigd);
+            Assert.Contains("Meterkast links", Screen.Texts());
+        }
+    }
+}
