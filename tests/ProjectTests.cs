@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using caldeVia.Helpers;
 using caldeVia.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -163,6 +164,23 @@ namespace caldeVia.Tests
             Assert.StartsWith("Fout bij ophalen gegevens\n(", telefoon.WachtOpAlert("Fout").Message);
             Assert.Single(App.Database.GetUpdatedOpdrDoorvoeren(102));
             Assert.True(Project("Kantoor Havenstraat").UnsavedItems);
+        }
+
+        [Fact]
+        public void Achtergrond_Aan_StuurtWijzigingenBinnenEenMinuut()
+        {
+            using var telefoon = new Telefoon(start: false);
+            Settings.Achtergrond = true;
+            telefoon.Start();
+            telefoon.Login("jan", "jan123");
+            telefoon.WachtOp("Projecten");
+            telefoon.BasisGegevens();
+            telefoon.ProjectOpenen("Zorgcentrum De Linde");
+            WijzigSticker(telefoon, "Zorgcentrum De Linde", 2, "S-ACHTER");
+
+            string OpDienst() { lock (telefoon.Service.Store.Lock) return telefoon.Service.Store.Project(101).Doorvoeren.Single(d => d.DoorvoerNummer == 2).StickerNummer; }
+            Assert.True(Host.WaitFor(() => OpDienst() == "S-ACHTER", TimeSpan.FromSeconds(90)));
+            Assert.True(Host.WaitFor(() => !App.Database.GetUpdatedOpdrDoorvoeren(101).Any()));
         }
     }
 }
