@@ -215,15 +215,8 @@ namespace caldeVia.Tests
         [Fact]
         public void Fotos_CameraAlbumBekijkenVerwijderen_StickerScannen()
         {
-            using var telefoon = new Telefoon(start: false);
+            using var telefoon = OpLijst();
             Settings.DoorvoerQR = true;
-            telefoon.Start();
-            telefoon.Login("jan", "jan123");
-            telefoon.WachtOp("Projecten");
-            telefoon.BasisGegevens();
-            telefoon.ProjectOpenen("Zorgcentrum De Linde");
-            Screen.Tap("Zorgcentrum De Linde");
-            telefoon.WachtOp("Sparingen");
             Screen.Tap("Toevoegen");
             telefoon.WachtOp("Sparing");
             var voor = Foto("Foto voor");
