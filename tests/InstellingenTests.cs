@@ -49,14 +49,7 @@ namespace caldeVia.Tests
 
             // klaas opens his project
             telefoon.Terug();
-            Screen.Tap("Open");
-            telefoon.WachtOp("Project openen");
-            Screen.Tap("Verversen");
-            telefoon.WachtOpToast("4 projecten zijn toegevoegd. ");
-            Screen.Tap("Appartementen Zeezicht");
-            telefoon.WachtOpToast("Project gedownload");
-            telefoon.Terug();
-            telefoon.WachtOp("Projecten");
+            telefoon.ProjectOpenen("Appartementen Zeezicht");
             Assert.Contains("Appartementen Zeezicht", Screen.Texts());
 
             Screen.Tap("Instellingen");

@@ -20,14 +20,7 @@ namespace caldeVia.Tests
             telefoon.Login("jan", "jan123");
             telefoon.WachtOp("Projecten");
             telefoon.BasisGegevens();
-            Screen.Tap("Open");
-            telefoon.WachtOp("Project openen");
-            Screen.Tap("Verversen");
-            telefoon.WachtOpToast("3 projecten zijn toegevoegd. ");
-            Screen.Tap("Zorgcentrum De Linde");
-            telefoon.WachtOpToast("Project gedownload");
-            telefoon.Terug();
-            telefoon.WachtOp("Projecten");
+            telefoon.ProjectOpenen("Zorgcentrum De Linde");
             Screen.Tap("Zorgcentrum De Linde");
             telefoon.WachtOp("Sparingen");
             Assert.True(Host.WaitFor(() => Screen.Texts().Contains("S-0001"), TimeSpan.FromSeconds(10)));
