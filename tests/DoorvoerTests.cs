@@ -33,25 +33,6 @@ namespace caldeVia.Tests
         static Label Rij(int nummer) =>
             Screen.Find<Label>(l => l.BindingContext is OpdrDoorvoer d && d.DoorvoerNummer == nummer && l.Text == nummer.ToString());
 
-        static DropdownView Keuze(string label) => Screen.Find<DropdownView>(d => d.DropdownLabel == label);
-
-        /// <summary>Taps a choice field and picks from the action sheet it shows.</summary>
-        static void Kies(string label, string keuze)
-        {
-            Host.ActionSheetAnswer = a => keuze;
-            try
-            {
-                var dropdown = Keuze(label);
-                Screen.Tap(Screen.Find<Label>(l => l.GestureRecognizers.Count > 0 && l.GetParent<DropdownView>() == dropdown));
-                Assert.True(Host.WaitFor(() => Keuze(label).SelectedText == keuze));
-                Host.WaitIdle();
-            }
-            finally
-            {
-                Host.ActionSheetAnswer = null;
-            }
-        }
-
         /// <summary>The photo of the item form under this caption.</summary>
         static Image Foto(string label) => Screen.Find<Label>(l => l.Text == label).Parent.LogicalChildren.OfType<Image>().Single();
 
@@ -88,22 +69,22 @@ namespace caldeVia.Tests
             Assert.Equal("4", Screen.Find<Entry>(e => e.Placeholder == "Sparing").Text);
             Screen.Type("Sticker", "S-9");
             Screen.Type("Locatie", "Gang");
-            Kies("Object", "Wand");
-            Kies("Soort doorvoer", "Kunststof leiding");
-            Kies("Soort sparing", "Kernboring");
-            Kies("Afdichting", "Brandmanchet");
-            Kies("Isolatie", "Steenwol");
-            Kies("Afwerking", "Coating");
+            Telefoon.Kies("Object", "Wand");
+            Telefoon.Kies("Soort doorvoer", "Kunststof leiding");
+            Telefoon.Kies("Soort sparing", "Kernboring");
+            Telefoon.Kies("Afdichting", "Brandmanchet");
+            Telefoon.Kies("Isolatie", "Steenwol");
+            Telefoon.Kies("Afwerking", "Coating");
             Screen.Type("Diameter", "110");
             Screen.Type("Aantal", "2");
 
-            Kies("Merk", "Anders, nl...");
+            Telefoon.Kies("Merk", "Anders, nl...");
             Assert.True(Host.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 1));
             var popup = (MateriaalPopupView)PopupNavigation.Instance.PopupStack[0];
             Host.Invoke(() => popup.FindByName<Entry>("txtMateriaal").Text = "Eigen Coating");
             Screen.Tap(popup.FindByName<Button>("btnToevoegen"));
-            Assert.True(Host.WaitFor(() => Keuze("Merk").SelectedText == "Eigen Coating"));
-            Assert.Contains("Eigen Coating", Keuze("Merk").Items);
+            Assert.True(Host.WaitFor(() => Telefoon.Keuze("Merk").SelectedText == "Eigen Coating"));
+            Assert.Contains("Eigen Coating", Telefoon.Keuze("Merk").Items);
 
             Screen.Tap("Geen");
             telefoon.WachtOp("Opmerkingen");
@@ -142,11 +123,11 @@ namespace caldeVia.Tests
 
             Screen.Tap(Rij(1));
             telefoon.WachtOp("Sparing");
-            Assert.Equal(new[] { "Kabelbundel", "Kunststof leiding" }, Keuze("Soort doorvoer").Items);
-            Kies("Object", "Vloer");
-            Assert.Equal(new[] { "Metalen leiding" }, Keuze("Soort doorvoer").Items);
-            Assert.Equal("Metalen leiding", Keuze("Soort doorvoer").SelectedText);
-            Assert.Equal(new[] { "Kernboring", "Sparingruimte" }, Keuze("Soort sparing").Items);
+            Assert.Equal(new[] { "Kabelbundel", "Kunststof leiding" }, Telefoon.Keuze("Soort doorvoer").Items);
+            Telefoon.Kies("Object", "Vloer");
+            Assert.Equal(new[] { "Metalen leiding" }, Telefoon.Keuze("Soort doorvoer").Items);
+            Assert.Equal("Metalen leiding", Telefoon.Keuze("Soort doorvoer").SelectedText);
+            Assert.Equal(new[] { "Kernboring", "Sparingruimte" }, Telefoon.Keuze("Soort sparing").Items);
 
             Host.AlertAnswer = a => false;
             try
@@ -262,10 +243,10 @@ namespace caldeVia.Tests
             Screen.Tap(Rij(1));
             telefoon.WachtOp("Doorvoer instellen");
             Assert.IsType<EditDoorvoerV1>(telefoon.Page);
-            Assert.Equal(App.Database.GetObjecten(), Keuze("Object").Items);
+            Assert.Equal(App.Database.GetObjecten(), Telefoon.Keuze("Object").Items);
 
-            Kies("Object", "Vloer");
-            Kies("Soort doorvoer", Keuze("Soort doorvoer").Items[0]);
+            Telefoon.Kies("Object", "Vloer");
+            Telefoon.Kies("Soort doorvoer", Telefoon.Keuze("Soort doorvoer").Items[0]);
             Screen.Type("Locatie", "Meterkast links");
             Screen.Tap("Opslaan");
 

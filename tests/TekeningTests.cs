@@ -26,19 +26,6 @@ namespace caldeVia.Tests
             Assert.True(Host.WaitFor(() => Screen.Texts().Contains("S-0001"), TimeSpan.FromSeconds(10)));
         }
 
-        /// <summary>Taps the choice shown in the item form and picks another in its action sheet.</summary>
-        static void Kies(string getoond, string keuze)
-        {
-            Host.ActionSheetAnswer = a => a.Buttons.Contains(keuze) ? keuze : a.Cancel;
-            try
-            {
-                Screen.Tap(getoond);
-                Host.WaitIdle();
-                Assert.Equal(keuze, Host.Dialogs.Last().Answer);
-            }
-            finally { Host.ActionSheetAnswer = null; }
-        }
-
         /// <summary>The Markeer page's drawing, its gesture layout and the dot.</summary>
         static (MR.Gestures.Image, MR.Gestures.AbsoluteLayout, Xamarin.Forms.Image) Markeerscherm()
         {
@@ -148,7 +135,7 @@ namespace caldeVia.Tests
             Screen.Tap("S-0001");
             telefoon.WachtOp("Sparing");
             // Sparingruimte leaves one choice below it each: Brandwerend schuim, Steenwol, Coating; codes A1 and B2.
-            Kies("Kernboring", "Sparingruimte");
+            Telefoon.Kies("Soort sparing", "Sparingruimte");
 
             Screen.Tap("Producttekening");
             var pagina = telefoon.WachtOp("Producttekening");
@@ -192,7 +179,7 @@ namespace caldeVia.Tests
             Screen.Tap("S-0003");
             telefoon.WachtOp("Sparing");
             // PIR schaal leaves one afwerking, Coating: code D5, which has no image.
-            Kies("Steenwol", "PIR schaal");
+            Telefoon.Kies("Isolatie", "PIR schaal");
 
             Screen.Tap("Producttekening");
             var pagina = telefoon.WachtOp("Producttekening");

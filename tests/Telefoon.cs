@@ -2,6 +2,7 @@ extern alias service;
 using System;
 using System.IO;
 using System.Linq;
+using caldeVia.Controls;
 using caldeVia.Helpers;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
@@ -103,6 +104,25 @@ namespace caldeVia.Tests
             WachtOpToast("Project gedownload");
             Terug();
             WachtOp("Projecten");
+        }
+
+        public static DropdownView Keuze(string label) => Screen.Find<DropdownView>(d => d.DropdownLabel == label);
+
+        /// <summary>Taps a choice field and picks from the action sheet it shows.</summary>
+        public static void Kies(string label, string keuze)
+        {
+            Host.ActionSheetAnswer = a => keuze;
+            try
+            {
+                var dropdown = Keuze(label);
+                Screen.Tap(Screen.Find<Label>(l => l.GestureRecognizers.Count > 0 && l.GetParent<DropdownView>() == dropdown));
+                Assert.True(Host.WaitFor(() => Keuze(label).SelectedText == keuze));
+                Host.WaitIdle();
+            }
+            finally
+            {
+                Host.ActionSheetAnswer = null;
+            }
         }
 
         /// <summary>The back button of the navigation bar.</summary>
