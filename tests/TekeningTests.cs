@@ -26,6 +26,19 @@ namespace caldeVia.Tests
             Assert.True(Host.WaitFor(() => Screen.Texts().Contains("S-0001"), TimeSpan.FromSeconds(10)));
         }
 
+        /// <summary>Opens an item's form, picks a choice and opens its product drawings once they are loaded.</summary>
+        static ToonProductPaginaViewModel Producttekening(Telefoon telefoon, string sticker, string label, string keuze)
+        {
+            NaarSparingen(telefoon);
+            Screen.Tap(sticker);
+            telefoon.WachtOp("Sparing");
+            Telefoon.Kies(label, keuze);
+            Screen.Tap("Producttekening");
+            var vm = (ToonProductPaginaViewModel)telefoon.WachtOp("Producttekening").BindingContext;
+            Assert.True(Host.WaitFor(() => !vm.Busy, TimeSpan.FromSeconds(10)));
+            return vm;
+        }
+
         /// <summary>The Markeer page's drawing, its gesture layout and the dot.</summary>
         static (MR.Gestures.Image, MR.Gestures.AbsoluteLayout, Xamarin.Forms.Image) Markeerscherm()
         {
@@ -131,16 +144,8 @@ namespace caldeVia.Tests
         public void Producttekening_CodesWisselen_BeeldenEenmaalOpgehaald()
         {
             using var telefoon = new Telefoon();
-            NaarSparingen(telefoon);
-            Screen.Tap("S-0001");
-            telefoon.WachtOp("Sparing");
             // Sparingruimte leaves one choice below it each: Brandwerend schuim, Steenwol, Coating; codes A1 and B2.
-            Telefoon.Kies("Soort sparing", "Sparingruimte");
-
-            Screen.Tap("Producttekening");
-            var pagina = telefoon.WachtOp("Producttekening");
-            var vm = (ToonProductPaginaViewModel)pagina.BindingContext;
-            Assert.True(Host.WaitFor(() => !vm.Busy, TimeSpan.FromSeconds(10)));
+            var vm = Producttekening(telefoon, "S-0001", "Soort sparing", "Sparingruimte");
             var beeld = Screen.Find<Xamarin.Forms.Image>(i => i.Parent is MR.Gestures.AbsoluteLayout);
             Assert.Equal(ServiceBeeld(telefoon, "A1"), Beeld(beeld));
             Assert.Contains("Kernboring met brandwerende kit", Screen.Texts());
@@ -175,16 +180,8 @@ namespace caldeVia.Tests
         public void Producttekening_CodeZonderBeeld_ToontNietsEnStoptMetLaden()
         {
             using var telefoon = new Telefoon();
-            NaarSparingen(telefoon);
-            Screen.Tap("S-0003");
-            telefoon.WachtOp("Sparing");
             // PIR schaal leaves one afwerking, Coating: code D5, which has no image.
-            Telefoon.Kies("Isolatie", "PIR schaal");
-
-            Screen.Tap("Producttekening");
-            var pagina = telefoon.WachtOp("Producttekening");
-            var vm = (ToonProductPaginaViewModel)pagina.BindingContext;
-            Assert.True(Host.WaitFor(() => !vm.Busy, TimeSpan.FromSeconds(10)));
+            Producttekening(telefoon, "S-0003", "Isolatie", "PIR schaal");
             Assert.Null(Beeld(Screen.Find<Xamarin.Forms.Image>(i => i.Parent is MR.Gestures.AbsoluteLayout)));
             Assert.Equal(new[] { "Page: Producttekening (ToonProductPagina)", "[ToolbarItem] Reset" }, Screen.Texts());
             Assert.Empty(Host.Errors);
