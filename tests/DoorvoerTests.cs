@@ -80,9 +80,8 @@ namespace caldeVia.Tests
 
             Telefoon.Kies("Merk", "Anders, nl...");
             Assert.True(Host.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 1));
-            var popup = (MateriaalPopupView)PopupNavigation.Instance.PopupStack[0];
-            Host.Invoke(() => popup.FindByName<Entry>("txtMateriaal").Text = "Eigen Coating");
-            Screen.Tap(popup.FindByName<Button>("btnToevoegen"));
+            Screen.Type("Merk", "Eigen Coating");
+            Screen.Tap("Toevoegen");
             Assert.True(Host.WaitFor(() => Telefoon.Keuze("Merk").SelectedText == "Eigen Coating"));
             Assert.Contains("Eigen Coating", Telefoon.Keuze("Merk").Items);
 
@@ -95,7 +94,7 @@ namespace caldeVia.Tests
 
             var fotoVoor = Foto("Foto voor");
             var leeg = fotoVoor.Source;
-            Screen.Tap(fotoVoor);
+            Screen.Tap("Foto voor");
             Assert.True(Host.WaitFor(() => fotoVoor.Source != leeg));
 
             Screen.Tap("Opslaan");
@@ -205,19 +204,19 @@ namespace caldeVia.Tests
             var leegNa = na.Source;
 
             // No photo in the camera: cancelled, the form stays as it is.
-            Screen.Tap(voor);
+            Screen.Tap("Foto voor");
             Host.WaitIdle();
             Assert.Equal("Sparing", telefoon.Page.Title);
 
             var camera = Directory.CreateDirectory(Path.Combine(telefoon.Home, "Camera")).FullName;
             File.WriteAllBytes(Path.Combine(camera, "a.png"), new byte[] { 1, 2, 3 });
             var leegVoor = voor.Source;
-            Screen.Tap(voor);
+            Screen.Tap("Foto voor");
             Assert.True(Host.WaitFor(() => voor.Source != leegVoor));
             Screen.Tap("Album na");
             Assert.True(Host.WaitFor(() => na.Source != leegNa));
 
-            Screen.Tap(voor);
+            Screen.Tap("Foto voor");
             Assert.True(Host.WaitFor(() => telefoon.Page is ImageViewPage));
             Screen.Tap("Verwijder");
             telefoon.WachtOp("Sparing");

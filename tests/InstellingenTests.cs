@@ -19,10 +19,6 @@ namespace caldeVia.Tests
         static Gebruiker Account(string naam) =>
             (Gebruiker)Screen.Find<Label>(l => l.Text == $"({naam})")?.BindingContext;
 
-        /// <summary>Turns on the switch beside this label.</summary>
-        static void ZetAan(string label) => Host.Invoke(() =>
-            Screen.Find<Switch>(s => ((Layout<View>)s.Parent).Children.OfType<Label>().Any(l => l.Text == label)).IsToggled = true);
-
         [Fact]
         public void Accounts_ToevoegenEnUitloggen_ChecktProjectenInEnBeeindigtToken()
         {
@@ -130,9 +126,9 @@ namespace caldeVia.Tests
 
             Screen.Type("Adres", "https://svc.bedrijf.example");
             Screen.Type("Naam monteur", "Kees de Vries");
-            ZetAan("Controleer ingevulde gegevens");
-            ZetAan("Achtergrond opslaan");
-            ZetAan("Sticker scannen (QR)");
+            Screen.Tap("Controleer ingevulde gegevens");
+            Screen.Tap("Achtergrond opslaan");
+            Screen.Tap("Sticker scannen (QR)");
             telefoon.Terug();
             telefoon.WachtOp("Projecten");
             Assert.Equal(("https://svc.bedrijf.example", "Kees de Vries", true, true, true),

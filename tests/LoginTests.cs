@@ -70,20 +70,17 @@ namespace caldeVia.Tests
         public void VerborgenScan_TikBovenEnVijfSnelOnder_ZetGescandAdres()
         {
             using var telefoon = new Telefoon();
-            var vlakken = Screen.FindAll<ContentView>(c => c.GestureRecognizers.Count > 0);
-            ContentView boven = vlakken[0], onder = vlakken[1];
-
-            Screen.Tap(boven);
+            Screen.TapAt(180, 60);
             for (int i = 0; i < 4; i++)
-                Screen.Tap(onder);
+                Screen.TapAt(180, 600);
             Thread.Sleep(400);
             // A slow tap starts the count again, so four more quick taps are needed.
             for (int i = 0; i < 4; i++)
-                Screen.Tap(onder);
+                Screen.TapAt(180, 600);
             Host.WaitIdle();
             Assert.IsType<LoginScherm>(telefoon.Page);
 
-            Screen.Tap(onder);
+            Screen.TapAt(180, 600);
             Assert.True(Host.WaitFor(() => telefoon.Page is ZXingScannerPage));
             var scanner = (ZXingScannerPage)telefoon.Page;
             Assert.True(Host.Invoke(() => scanner.Deliver("http://127.0.0.1:9")));

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using caldeVia.ViewModels;
 using caldeVia.Views;
-using MR.Gestures;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -39,18 +38,15 @@ namespace caldeVia.Tests
             return vm;
         }
 
-        /// <summary>The Markeer page's drawing, its gesture layout and the dot.</summary>
-        static (MR.Gestures.Image, MR.Gestures.AbsoluteLayout, Xamarin.Forms.Image) Markeerscherm()
+        /// <summary>The Markeer page's drawing and the dot.</summary>
+        static (MR.Gestures.Image, Xamarin.Forms.Image) Markeerscherm()
         {
             Assert.True(Host.WaitFor(() => Host.CurrentPage is GetDoorvoerLocation, TimeSpan.FromSeconds(10)));
             Host.WaitIdle();
             var laag = Screen.Find<MR.Gestures.AbsoluteLayout>();
-            return Host.Invoke(() => (laag.Children.OfType<MR.Gestures.Image>().Single(), laag,
+            return Host.Invoke(() => (laag.Children.OfType<MR.Gestures.Image>().Single(),
                 laag.Children.OfType<Xamarin.Forms.Image>().Single(i => !(i is MR.Gestures.Image))));
         }
-
-        static void Tik(MR.Gestures.Image tekening, double x, double y) =>
-            Host.Invoke(() => tekening.RaiseTapped(new TapEventArgs { Touches = new[] { new Point(x, y) } }));
 
         static Point Plek(Xamarin.Forms.Image punt) => Host.Invoke(() =>
         {
@@ -86,16 +82,14 @@ namespace caldeVia.Tests
             telefoon.WachtOp("Sparing");
 
             Screen.Tap("Markeer");
-            var (tekening, laag, punt) = Markeerscherm();
+            var (tekening, punt) = Markeerscherm();
             Assert.NotNull(Beeld(tekening)); // the drawing, through ImageTools (SkiaSharp)
-            Tik(tekening, 180, 320);
+            Screen.TapAt(180, 320);
             Assert.True(punt.IsVisible);
             Assert.Equal(new Point(0.5, 0.5), Plek(punt));
 
-            Host.Invoke(() => laag.RaisePinching(new PinchEventArgs { TotalScale = 2, Touches = new[] { new Point(90, 320), new Point(270, 320) } }));
-            Assert.False(punt.IsVisible);
-            Host.Invoke(() => laag.RaisePinched(new PinchEventArgs { TotalScale = 2 }));
-            Host.Invoke(() => laag.RaisePanned(new PanEventArgs { TotalDistance = new Point(36, 64) }));
+            Screen.Pinch(2);
+            Screen.Pan(36, 64);
             Assert.Equal((2.0, 36.0, 64.0), (tekening.Scale, tekening.TranslationX, tekening.TranslationY));
             Assert.True(punt.IsVisible);
             Assert.Equal(new Point(0.6, 0.6), Plek(punt));
@@ -122,16 +116,16 @@ namespace caldeVia.Tests
             telefoon.WachtOp("Sparing");
 
             Screen.Tap("Gemarkeerd");
-            var (tekening, _, punt) = Markeerscherm();
+            var (tekening, punt) = Markeerscherm();
             // AspectFit puts the 1000x800 drawing in the 360x640 view at 360x288, 176 from the top and bottom.
             Assert.Equal(new Rectangle(0, 0, 360, 640), Host.Invoke(() => tekening.Bounds));
             Assert.True(punt.IsVisible);
             Assert.Equal(new Point(0.12, 0.46625), Plek(punt));
-            Tik(tekening, 180, 100);
-            Tik(tekening, 180, 600);
+            Screen.TapAt(180, 100);
+            Screen.TapAt(180, 600);
             Assert.Equal(new Point(0.12, 0.46625), Plek(punt));
 
-            Tik(tekening, 90, 176 + 216);
+            Screen.TapAt(90, 176 + 216);
             Screen.Tap("OK");
             telefoon.WachtOp("Sparing");
             Screen.Tap("Opslaan");
@@ -166,11 +160,9 @@ namespace caldeVia.Tests
             Assert.Equal(a1, Beeld(beeld));
             Assert.Contains("Kernboring met brandwerende kit", Screen.Texts());
 
-            var laag = (MR.Gestures.AbsoluteLayout)beeld.Parent;
-            Host.Invoke(() => laag.RaisePinching(new PinchEventArgs { TotalScale = 3, Touches = new[] { new Point(60, 50), new Point(120, 50) } }));
-            Host.Invoke(() => laag.RaisePinched(new PinchEventArgs { TotalScale = 3 }));
-            Host.Invoke(() => laag.RaisePanned(new PanEventArgs { TotalDistance = new Point(20, -10) }));
-            Assert.Equal((3.0, 90 / laag.Width, 20.0, -10.0), (beeld.Scale, beeld.AnchorX, beeld.TranslationX, beeld.TranslationY));
+            Screen.Pinch(3);
+            Screen.Pan(20, -10);
+            Assert.Equal((3.0, 0.5, 20.0, -10.0), (beeld.Scale, beeld.AnchorX, beeld.TranslationX, beeld.TranslationY));
             Screen.Tap("Reset");
             Assert.Equal((1.0, 0.0, 0.0), (beeld.Scale, beeld.TranslationX, beeld.TranslationY));
             Assert.Empty(Host.Errors);

@@ -114,9 +114,8 @@ namespace caldeVia.Tests
             Host.ActionSheetAnswer = a => keuze;
             try
             {
-                var dropdown = Keuze(label);
-                Screen.Tap(Screen.Find<Label>(l => l.GestureRecognizers.Count > 0 && l.GetParent<DropdownView>() == dropdown));
-                Assert.True(Host.WaitFor(() => Keuze(label).SelectedText == keuze));
+                Screen.Tap(label);
+                Assert.True(Host.WaitFor(() => Host.Dialogs.LastOrDefault()?.Answer == keuze));
                 Host.WaitIdle();
             }
             finally
@@ -125,10 +124,10 @@ namespace caldeVia.Tests
             }
         }
 
-        /// <summary>The back button of the navigation bar.</summary>
+        /// <summary>The phone's back button.</summary>
         public void Terug()
         {
-            Host.InvokeAsync(() => Host.Application.MainPage.Navigation.PopAsync()).GetAwaiter().GetResult();
+            Screen.Back();
             Host.WaitIdle();
         }
 

@@ -2,14 +2,18 @@
 // it an app link given on the command line, and lets a person drive it with console commands.
 // Usage: caldeVia.Launcher [--ask] [app link uri]
 using System;
+using System.Globalization;
+using System.Linq;
 using System.Threading;
 using Xamarin.Forms.Platform.Android;
+using ZXing.Net.Mobile.Forms;
 
 namespace caldeVia.Launcher
 {
     public static class Program
     {
-        const string Help = "Commands: tap <text> | type <placeholder or label> = <text> | answer <button> | show | link <uri>";
+        const string Help = "Commands: tap <text> | type <placeholder or label> = <text> | answer <button> | show | link <uri>"
+            + " | back | tapat <x> <y> [<x> <y> ...] | pinch <scale> | pan <dx> <dy> | scan <text>";
 
         public static void Main(string[] args)
         {
@@ -48,11 +52,34 @@ namespace caldeVia.Launcher
                         case "answer": Host.Answer(rest); break;
                         case "show": foreach (var text in Screen.Texts()) Console.WriteLine(text); break;
                         case "link": Host.OpenLink(new Uri(rest)); break;
+                        case "back": Screen.Back(); break;
+                        case "tapat": // several points: quick taps one after the other
+                            var points = Numbers(rest);
+                            if (points.Length < 2 || points.Length % 2 != 0) throw new ArgumentException("tapat <x> <y> [<x> <y> ...]");
+                            for (int i = 0; i < points.Length; i += 2) Screen.TapAt(points[i], points[i + 1]);
+                            break;
+                        case "pinch":
+                            var scale = Numbers(rest);
+                            if (scale.Length != 1) throw new ArgumentException("pinch <scale>");
+                            Screen.Pinch(scale[0]);
+                            break;
+                        case "pan":
+                            var distance = Numbers(rest);
+                            if (distance.Length != 2) throw new ArgumentException("pan <dx> <dy>");
+                            Screen.Pan(distance[0], distance[1]);
+                            break;
+                        case "scan": // the camera sees a QR code holding this text
+                            if (!Host.Invoke(() => Host.CurrentPage is ZXingScannerPage scanner && scanner.Deliver(rest)))
+                                throw new InvalidOperationException("No scanner is scanning.");
+                            break;
                         default: Console.WriteLine(Help); break;
                     }
                 }
                 catch (Exception e) { Console.WriteLine($"{verb}: {e.Message}"); }
             }
         }
+
+        static double[] Numbers(string text) => text.Split(' ', StringSplitOptions.RemoveEmptyEntries)
+            .Select(n => double.Parse(n, CultureInfo.InvariantCulture)).ToArray();
     }
 }
