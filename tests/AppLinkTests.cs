@@ -54,9 +54,13 @@ namespace caldeVia.Tests
             Assert.True(App.BasisGegevensGeladen);
             Assert.Equal("piet", Assert.Single(App.Database.GetAllUsers()).Username);
 
+            // The same link again: the projects are on the phone and stay as they are, unsaved change included.
+            telefoon.WijzigSticker("Zorgcentrum De Linde", 2, "S-NIET-OPGESLAGEN");
             Host.OpenLink(new Uri("caldevia://link?id=link-piet-101-103"));
             telefoon.WachtOp("Projecten");
             Assert.Equal("piet", Assert.Single(App.Database.GetAllUsers()).Username);
+            var doorvoer = App.Database.GetOpdrDoorvoeren(101).Single(d => d.DoorvoerNummer == 2);
+            Assert.Equal(("S-NIET-OPGESLAGEN", true), (doorvoer.StickerNummer, doorvoer.Gewijzigd));
             Assert.Empty(Host.Errors);
         }
 

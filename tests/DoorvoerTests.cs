@@ -71,7 +71,9 @@ namespace caldeVia.Tests
             Screen.Type("Locatie", "Gang");
             Telefoon.Kies("Object", "Wand");
             Telefoon.Kies("Soort doorvoer", "Kunststof leiding");
-            Telefoon.Kies("Soort sparing", "Kernboring");
+            Telefoon.Kies("Soort sparing", "Ruime sparing");
+            Screen.Type("Sparing hoogte", "300");
+            Screen.Type("Sparing breedte", "250");
             Telefoon.Kies("Afdichting", "Brandmanchet");
             Telefoon.Kies("Isolatie", "Steenwol");
             Telefoon.Kies("Afwerking", "Coating");
@@ -101,8 +103,9 @@ namespace caldeVia.Tests
             telefoon.WachtOp("Sparingen");
             Assert.True(Host.WaitFor(() => Rij(4) != null));
             var doorvoer = Opgeslagen(101, 4);
-            Assert.Equal(("S-9", "Gang", "Wand", "Kunststof leiding", "Kernboring", "Brandmanchet", "Steenwol", "Coating"),
+            Assert.Equal(("S-9", "Gang", "Wand", "Kunststof leiding", "Ruime sparing", "Brandmanchet", "Steenwol", "Coating"),
                 (doorvoer.StickerNummer, doorvoer.Locatie, doorvoer.WandVloer, doorvoer.SoortDoorvoer, doorvoer.SoortSparing, doorvoer.Afdichting, doorvoer.Isolatie, doorvoer.Afwerking));
+            Assert.Equal((300, 250), (doorvoer.SparingHoogte, doorvoer.SparingBreedte));
             Assert.Equal(("Eigen Coating", 110, 2, "Let op: leiding"), (doorvoer.Materiaal, doorvoer.DoorvoerDiameter, doorvoer.AantalDoorvoeren, doorvoer.Opmerkingen));
             Assert.Equal(new byte[] { 9, 8, 7 }, doorvoer.FotoVoor);
             Assert.True(doorvoer.Gewijzigd);
@@ -244,14 +247,15 @@ namespace caldeVia.Tests
             Assert.IsType<EditDoorvoerV1>(telefoon.Page);
             Assert.Equal(App.Database.GetObjecten(), Telefoon.Keuze("Object").Items);
 
-            Telefoon.Kies("Object", "Vloer");
-            Telefoon.Kies("Soort doorvoer", Telefoon.Keuze("Soort doorvoer").Items[0]);
+            Telefoon.Kies("Soort sparing", "Ruime sparing");
+            Screen.Type("Sparing hoogte", "400");
+            Screen.Type("Sparing breedte", "350");
             Screen.Type("Locatie", "Meterkast links");
             Screen.Tap("Opslaan");
 
             telefoon.WachtOp("Sparingen");
             var doorvoer = Opgeslagen(102, 1);
-            Assert.Equal(("Vloer", "Meterkast links"), (doorvoer.WandVloer, doorvoer.Locatie));
+            Assert.Equal(("Ruime sparing", 400, 350, "Meterkast links"), (doorvoer.SoortSparing, doorvoer.SparingHoogte, doorvoer.SparingBreedte, doorvoer.Locatie));
             Assert.True(doorvoer.Gewijzigd);
             Assert.Contains("Meterkast links", Screen.Texts());
         }

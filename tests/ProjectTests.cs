@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using caldeVia.Helpers;
 using caldeVia.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -21,21 +20,6 @@ namespace caldeVia.Tests
             telefoon.WachtOp("Projecten");
             telefoon.BasisGegevens();
             return telefoon;
-        }
-
-        /// <summary>Changes the sticker of an item in its form and saves it.</summary>
-        static void WijzigSticker(Telefoon telefoon, string project, int nummer, string sticker)
-        {
-            Screen.Tap(project);
-            telefoon.WachtOp("Sparingen");
-            Assert.True(Host.WaitFor(() => Screen.Find<Label>(l => l.BindingContext is OpdrDoorvoer) != null));
-            Screen.Tap(Screen.Find<Label>(l => l.BindingContext is OpdrDoorvoer d && d.DoorvoerNummer == nummer));
-            telefoon.WachtOp(project == "Kantoor Havenstraat" ? "Doorvoer instellen" : "Sparing");
-            Screen.Type("Sticker", sticker);
-            Screen.Tap("Opslaan");
-            telefoon.WachtOp("Sparingen");
-            telefoon.Terug();
-            telefoon.WachtOp("Projecten");
         }
 
         [Fact]
@@ -93,9 +77,16 @@ namespace caldeVia.Tests
         }
 
         [Fact]
-        public void MaakProject_MetNaamOpDienstEnInProjecten_ZonderNaamMelding()
+        public void MaakProject_MetNaamEnBedrijfOpDienstEnInProjecten_ZonderNaamOfBedrijfMelding()
         {
             using var telefoon = IngelogdMetBasis();
+            Screen.Tap("Instellingen");
+            telefoon.WachtOp("Instellingen");
+            Screen.Tap("Account toevoegen");
+            telefoon.WachtOp("Inloggen");
+            telefoon.Login("klaas", "klaas123");
+            telefoon.WachtOp("Instellingen");
+            telefoon.Terug();
 
             Screen.Tap("Maak project");
             telefoon.WachtOp("Project toevoegen");
@@ -105,6 +96,11 @@ namespace caldeVia.Tests
             Screen.Type("Naam project", "Nieuwbouw Noord");
             Screen.Type("Ruimte", "Kelder");
             Screen.Tap("Opslaan");
+            Assert.Equal("Kies het bedrijf van het project.", telefoon.WachtOpAlert("Fout").Message);
+            Assert.Equal("Project toevoegen", telefoon.Page.Title);
+
+            Telefoon.Kies("Bedrijf", "Brandwerend Afdichten BV");
+            Screen.Tap("Opslaan");
 
             telefoon.WachtOp("Projecten");
             Assert.True(Host.WaitFor(() => Project("Nieuwbouw Noord") != null));
@@ -112,14 +108,15 @@ namespace caldeVia.Tests
             var opDienst = telefoon.Service.Store.Project(opdracht.Id);
             Assert.Equal(("Nieuwbouw Noord", "Kelder", "B100"), (opDienst.NaamProject, opDienst.RuimteOmschrijving, opDienst.BedrijfId));
             Assert.True(opdracht.CheckedOut);
+            Assert.Empty(Host.Errors);
         }
 
         [Fact]
-        public void Opslaan_StuurtGewijzigdeSparingEnSluiten_ChecktIn()
+        public void Opslaan_StuurtGewijzigdeSparing_NietMeerGewijzigd()
         {
             using var telefoon = IngelogdMetBasis();
             telefoon.ProjectOpenen("Zorgcentrum De Linde");
-            WijzigSticker(telefoon, "Zorgcentrum De Linde", 1, "S-0001B");
+            telefoon.WijzigSticker("Zorgcentrum De Linde", 1, "S-0001B");
             var project = Project("Zorgcentrum De Linde");
             Assert.True(project.UnsavedItems);
 
@@ -129,13 +126,43 @@ namespace caldeVia.Tests
             lock (telefoon.Service.Store.Lock)
                 Assert.Equal("S-0001B", telefoon.Service.Store.Project(101).Doorvoeren.Single(d => d.DoorvoerNummer == 1).StickerNummer);
             Assert.Empty(App.Database.GetUpdatedOpdrDoorvoeren(101));
+            Assert.False(Project("Zorgcentrum De Linde").UnsavedItems);
+        }
 
-            project = Project("Zorgcentrum De Linde");
-            telefoon.TikInRij(project, "Sluiten");
+        [Fact]
+        public void Sluiten_PasNaOpslaan_VraagtEnChecktIn_NeeHoudtHet()
+        {
+            using var telefoon = IngelogdMetBasis();
+            telefoon.ProjectOpenen("Zorgcentrum De Linde");
+            telefoon.WijzigSticker("Zorgcentrum De Linde", 2, "S-DICHT");
+            // While an item is unsaved, the row offers Opslaan in Sluiten's place.
+            Assert.Throws<InvalidOperationException>(() => telefoon.TikInRij(Project("Zorgcentrum De Linde"), "Sluiten"));
+            telefoon.TikInRij(Project("Zorgcentrum De Linde"), "Opslaan");
+            Assert.True(Host.WaitFor(() => !Project("Zorgcentrum De Linde").UnsavedItems));
 
-            Assert.Equal("Wilt u dit project sluiten?", telefoon.WachtOpAlert("Project sluiten").Message);
+            Host.AlertAnswer = a => false;
+            try
+            {
+                telefoon.TikInRij(Project("Zorgcentrum De Linde"), "Sluiten");
+                Assert.Equal("Wilt u dit project sluiten?", telefoon.WachtOpAlert("Project sluiten").Message);
+                Host.WaitIdle();
+            }
+            finally
+            {
+                Host.AlertAnswer = null;
+            }
+            Assert.NotNull(Project("Zorgcentrum De Linde"));
+            Assert.True(telefoon.Service.Store.Project(101).CheckedOut);
+
+            telefoon.TikInRij(Project("Zorgcentrum De Linde"), "Sluiten");
             Assert.True(Host.WaitFor(() => Project("Zorgcentrum De Linde") == null));
-            Assert.False(telefoon.Service.Store.Project(101).CheckedOut);
+            lock (telefoon.Service.Store.Lock)
+            {
+                var opDienst = telefoon.Service.Store.Project(101);
+                Assert.Equal("S-DICHT", opDienst.Doorvoeren.Single(d => d.DoorvoerNummer == 2).StickerNummer);
+                Assert.False(opDienst.CheckedOut);
+            }
+            Assert.False(App.Database.GetOpdracht(101).CheckedOut);
         }
 
         [Fact]
@@ -144,8 +171,8 @@ namespace caldeVia.Tests
             using var telefoon = IngelogdMetBasis();
             telefoon.ProjectOpenen("Zorgcentrum De Linde");
             telefoon.ProjectOpenen("Kantoor Havenstraat");
-            WijzigSticker(telefoon, "Zorgcentrum De Linde", 1, "S-A");
-            WijzigSticker(telefoon, "Kantoor Havenstraat", 1, "S-B");
+            telefoon.WijzigSticker("Zorgcentrum De Linde", 1, "S-A");
+            telefoon.WijzigSticker("Kantoor Havenstraat", 1, "S-B");
 
             // Both taps land before the first upload's service call returns: only one runs.
             Host.Invoke(() =>
@@ -169,14 +196,14 @@ namespace caldeVia.Tests
         [Fact]
         public void Achtergrond_Aan_StuurtWijzigingenBinnenEenMinuut()
         {
-            using var telefoon = new Telefoon(start: false);
-            Settings.Achtergrond = true;
-            telefoon.Start();
-            telefoon.Login("jan", "jan123");
-            telefoon.WachtOp("Projecten");
-            telefoon.BasisGegevens();
+            using var telefoon = IngelogdMetBasis();
             telefoon.ProjectOpenen("Zorgcentrum De Linde");
-            WijzigSticker(telefoon, "Zorgcentrum De Linde", 2, "S-ACHTER");
+            telefoon.WijzigSticker("Zorgcentrum De Linde", 2, "S-ACHTER");
+            Screen.Tap("Instellingen");
+            telefoon.WachtOp("Instellingen");
+            Screen.Tap("Achtergrond opslaan");
+            telefoon.Terug();
+            telefoon.WachtOp("Projecten");
 
             string OpDienst() { lock (telefoon.Service.Store.Lock) return telefoon.Service.Store.Project(101).Doorvoeren.Single(d => d.DoorvoerNummer == 2).StickerNummer; }
             Assert.True(Host.WaitFor(() => OpDienst() == "S-ACHTER", TimeSpan.FromSeconds(90)));

@@ -54,17 +54,13 @@ namespace caldeVia.Tests
             return new Point(Math.Round(b.X, 5), Math.Round(b.Y, 5));
         });
 
-        /// <summary>What an image shows, loaded as the renderer loads it: nothing for no source or one that fails.</summary>
+        /// <summary>What an image shows, loaded as the renderer loads it: nothing for no source; a load failure throws.</summary>
         static byte[] Beeld(Xamarin.Forms.Image image)
         {
-            try
-            {
-                using var stream = ((StreamImageSource)Host.Invoke(() => image.Source))?.Stream(CancellationToken.None).Result;
-                using var ms = new MemoryStream();
-                stream?.CopyTo(ms);
-                return stream == null ? null : ms.ToArray();
-            }
-            catch (AggregateException) { return null; }
+            using var stream = ((StreamImageSource)Host.Invoke(() => image.Source))?.Stream(CancellationToken.None).Result;
+            using var ms = new MemoryStream();
+            stream?.CopyTo(ms);
+            return stream == null ? null : ms.ToArray();
         }
 
         static byte[] ServiceBeeld(Telefoon telefoon, string code)
@@ -174,7 +170,8 @@ namespace caldeVia.Tests
             using var telefoon = new Telefoon();
             // PIR schaal leaves one afwerking, Coating: code D5, which has no image.
             Producttekening(telefoon, "S-0003", "Isolatie", "PIR schaal");
-            Assert.Null(Beeld(Screen.Find<Xamarin.Forms.Image>(i => i.Parent is MR.Gestures.AbsoluteLayout)));
+            // The service has no image for D5: the page's image has nothing to load, so the renderer shows nothing.
+            Assert.ThrowsAny<Exception>(() => Beeld(Screen.Find<Xamarin.Forms.Image>(i => i.Parent is MR.Gestures.AbsoluteLayout)));
             Assert.Equal(new[] { "Page: Producttekening (ToonProductPagina)", "[ToolbarItem] Reset" }, Screen.Texts());
             Assert.Empty(Host.Errors);
         }

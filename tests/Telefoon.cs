@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using caldeVia.Controls;
 using caldeVia.Helpers;
+using caldeVia.Models;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -102,6 +103,21 @@ namespace caldeVia.Tests
             ToastLog.Clear();
             Screen.Tap(naam);
             WachtOpToast("Project gedownload");
+            Terug();
+            WachtOp("Projecten");
+        }
+
+        /// <summary>Changes the sticker of an item in its form and saves it, from Projecten back to Projecten.</summary>
+        public void WijzigSticker(string project, int nummer, string sticker)
+        {
+            Screen.Tap(project);
+            WachtOp("Sparingen");
+            Assert.True(Host.WaitFor(() => Screen.Find<Label>(l => l.BindingContext is OpdrDoorvoer) != null));
+            Screen.Tap(Screen.Find<Label>(l => l.BindingContext is OpdrDoorvoer d && d.DoorvoerNummer == nummer));
+            WachtOp(project == "Kantoor Havenstraat" ? "Doorvoer instellen" : "Sparing");
+            Screen.Type("Sticker", sticker);
+            Screen.Tap("Opslaan");
+            WachtOp("Sparingen");
             Terug();
             WachtOp("Projecten");
         }

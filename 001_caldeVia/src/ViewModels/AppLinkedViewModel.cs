@@ -133,7 +133,9 @@ namespace caldeVia.ViewModels
 
             DownloadBusy = true;
             OpdrachtInfo[] opdrachten = await sp.GetOpdrachtInfo(new List<string> { user.Token });
-            foreach (OpdrachtInfo oi in opdrachten.Where(o => link.OpdrachtIds.Contains(o.Id)))
+            // A project already on the phone stays as it is, with its unsaved changes: OpenOpdracht
+            // also offers only projects that are not on the phone.
+            foreach (OpdrachtInfo oi in opdrachten.Where(o => link.OpdrachtIds.Contains(o.Id) && App.Database.GetOpdracht(o.Id) == null))
             {
                 Items.Add(new Opdracht
                 {

@@ -95,10 +95,10 @@ namespace caldeVia.ViewModels
         public ICommand OpslaanCommand { set; get; }
         private async void Opslaan()
         {
-            // Matched by company name; duplicate names make SingleOrDefault throw, and the
-            // placeholder gives null, which throws on BedrijfId below.
-            _bedrijfsAccount= _accounts.SingleOrDefault(a => a.BedrijfsNaam == Bedrijf);
-            if (!string.IsNullOrEmpty(NaamProject))
+            // Matched by company name: with duplicate names the first account is taken, and the
+            // placeholder gives null, which is refused below with a message.
+            _bedrijfsAccount= _accounts.FirstOrDefault(a => a.BedrijfsNaam == Bedrijf);
+            if (!string.IsNullOrEmpty(NaamProject) && _bedrijfsAccount != null)
             {
                 Busy = true;
                 ServiceProxy sp = new ServiceProxy();
@@ -119,7 +119,7 @@ namespace caldeVia.ViewModels
 
 
                 // Same lookup as above, so the token belongs to the chosen company account.
-                string token = _accounts.SingleOrDefault(a => a.BedrijfsNaam == Bedrijf)?.Token;
+                string token = _accounts.FirstOrDefault(a => a.BedrijfsNaam == Bedrijf)?.Token;
                 int newId = 0;
                 bool fout = false;
                 try
@@ -165,9 +165,13 @@ namespace caldeVia.ViewModels
                 // SluitScherm must be set by the page before saving, or this throws.
                 SluitScherm();
             }
-            else
+            else if (string.IsNullOrEmpty(NaamProject))
             {
               await Application.Current.MainPage.DisplayAlert("Fout", "Vul minimaal de naam van het project in.", "OK");
+            }
+            else
+            {
+              await Application.Current.MainPage.DisplayAlert("Fout", "Kies het bedrijf van het project.", "OK");
             }
         }
     }

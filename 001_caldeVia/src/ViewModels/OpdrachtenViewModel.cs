@@ -67,18 +67,19 @@ namespace caldeVia.ViewModels
                 LoadOpdrachten();
                 CheckAppStore();
 
-                // When SyncChanged and Achtergrond are both true, two timer chains are started,
-                // and both then keep running every minute.
-                if (App.SyncChanged == true)
-                {
-                    App.SyncChanged = false;
-                    StartAchtergrondTaak();
-                }
                 if ( Settings.Achtergrond == true )
                 {
                     StartAchtergrondTaak();
                 }
                 FirstAppearing = false;
+            }
+            // Read at every appearance, so switching Achtergrond on in Instellingen starts the
+            // timer on return. The app starts with SyncChanged false, so the first appearance
+            // starts one timer chain.
+            if (App.SyncChanged == true)
+            {
+                App.SyncChanged = false;
+                StartAchtergrondTaak();
             }
         }
 
