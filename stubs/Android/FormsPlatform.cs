@@ -8,13 +8,7 @@ namespace Xamarin.Forms
 {
     public static class Forms
     {
-        public static bool IsInitialized { get; private set; }
-
-        public static void Init(Activity activity, Bundle bundle)
-        {
-            Host.InitPlatform(activity);
-            IsInitialized = true;
-        }
+        public static void Init(Activity activity, Bundle bundle) => Host.InitPlatform(activity);
     }
 }
 

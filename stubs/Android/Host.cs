@@ -22,8 +22,7 @@ namespace Xamarin.Forms.Platform.Android
 
         static MainLoop Loop { get { lock (Gate) return _loop ??= new MainLoop(ReportError); } }
 
-        /// <summary>The activity started by Launch, and the application it loaded.</summary>
-        public static Activity Activity { get; private set; }
+        /// <summary>The application the started activity loaded.</summary>
         public static Application Application { get; private set; }
 
         /// <summary>What the user sees: the top modal page, else the MainPage, each followed down
@@ -52,7 +51,7 @@ namespace Xamarin.Forms.Platform.Android
             lock (_output) _output.Clear();
             lock (_errors) _errors.Clear();
             DialogService.Reset();
-            return Activity = Invoke(() =>
+            return Invoke(() =>
             {
                 var activity = (Activity)Activator.CreateInstance(type);
                 activity.Create(null);
@@ -72,7 +71,6 @@ namespace Xamarin.Forms.Platform.Android
 
         // ---- the main loop ----
 
-        public static bool IsMainThread => Loop.IsCurrentThread;
         public static void Post(Action action) => Loop.Post(action);
 
         /// <summary>Runs action on the main loop and waits for it; its exception is rethrown here.</summary>

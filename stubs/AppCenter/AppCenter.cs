@@ -19,17 +19,11 @@ namespace Microsoft.AppCenter
 
     public static class AppCenter
     {
-        /// <summary>Every custom property set so far, one entry per key and value sent.</summary>
-        public static CallLog<KeyValuePair<string, string>> SentProperties { get; } = new CallLog<KeyValuePair<string, string>>();
-
         public static void SetCustomProperties(CustomProperties customProperties)
         {
             if (customProperties == null)
                 throw new ArgumentNullException(nameof(customProperties));
-            var values = new Dictionary<string, string>(customProperties.Values);
-            foreach (var pair in values)
-                SentProperties.Add(pair);
-            Console.WriteLine("AppCenter properties:" + PropertyText.Format(values));
+            Console.WriteLine("AppCenter properties:" + PropertyText.Format(customProperties.Values));
         }
     }
 }

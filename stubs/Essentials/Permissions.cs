@@ -29,10 +29,6 @@ namespace Xamarin.Essentials
 
         public class Camera : BasePermission { }
 
-        public class Photos : BasePermission { }
-
         public class StorageRead : BasePermission { }
-
-        public class StorageWrite : BasePermission { }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for MR.Gestures (not served): AbsoluteLayout with tap, pinch and pan gestures; the device calls the Raise* methods.
+// Stand-in for MR.Gestures (not served): AbsoluteLayout with pinch and pan gestures; the device calls the Raise* methods.
 using System;
 using System.Windows.Input;
 
@@ -6,25 +6,21 @@ namespace MR.Gestures
 {
     public class AbsoluteLayout : Xamarin.Forms.AbsoluteLayout
     {
-        public static readonly Xamarin.Forms.BindableProperty TappedCommandProperty = Gesture.CommandProperty(nameof(TappedCommand), typeof(AbsoluteLayout));
         public static readonly Xamarin.Forms.BindableProperty PinchingCommandProperty = Gesture.CommandProperty(nameof(PinchingCommand), typeof(AbsoluteLayout));
         public static readonly Xamarin.Forms.BindableProperty PinchedCommandProperty = Gesture.CommandProperty(nameof(PinchedCommand), typeof(AbsoluteLayout));
         public static readonly Xamarin.Forms.BindableProperty PanningCommandProperty = Gesture.CommandProperty(nameof(PanningCommand), typeof(AbsoluteLayout));
         public static readonly Xamarin.Forms.BindableProperty PannedCommandProperty = Gesture.CommandProperty(nameof(PannedCommand), typeof(AbsoluteLayout));
 
-        public event EventHandler<TapEventArgs> Tapped;
         public event EventHandler<PinchEventArgs> Pinching;
         public event EventHandler<PinchEventArgs> Pinched;
         public event EventHandler<PanEventArgs> Panning;
         public event EventHandler<PanEventArgs> Panned;
 
-        public ICommand TappedCommand { get => (ICommand)GetValue(TappedCommandProperty); set => SetValue(TappedCommandProperty, value); }
         public ICommand PinchingCommand { get => (ICommand)GetValue(PinchingCommandProperty); set => SetValue(PinchingCommandProperty, value); }
         public ICommand PinchedCommand { get => (ICommand)GetValue(PinchedCommandProperty); set => SetValue(PinchedCommandProperty, value); }
         public ICommand PanningCommand { get => (ICommand)GetValue(PanningCommandProperty); set => SetValue(PanningCommandProperty, value); }
         public ICommand PannedCommand { get => (ICommand)GetValue(PannedCommandProperty); set => SetValue(PannedCommandProperty, value); }
 
-        public void RaiseTapped(TapEventArgs e) => Gesture.Raise(this, Tapped, TappedCommandProperty, e);
         public void RaisePinching(PinchEventArgs e) => Gesture.Raise(this, Pinching, PinchingCommandProperty, e);
         public void RaisePinched(PinchEventArgs e) => Gesture.Raise(this, Pinched, PinchedCommandProperty, e);
         public void RaisePanning(PanEventArgs e) => Gesture.Raise(this, Panning, PanningCommandProperty, e);

@@ -22,7 +22,5 @@ namespace MR.Gestures
     {
         /// <summary>Distance moved since the gesture started.</summary>
         public Point TotalDistance { get; set; }
-
-        public Point[] Touches { get; set; } = new Point[0];
     }
 }

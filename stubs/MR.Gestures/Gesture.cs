@@ -10,13 +10,13 @@ namespace MR.Gestures
         public static BindableProperty CommandProperty(string name, Type declaringType) =>
             BindableProperty.Create(name, typeof(ICommand), declaringType);
 
-        /// <summary>Raises the event, then runs the command with the same arguments.</summary>
+        /// <summary>Raises the event, then runs the command (if the gesture has one) with the same arguments.</summary>
         public static void Raise<T>(BindableObject element, EventHandler<T> handler, BindableProperty commandProperty, T args)
         {
             if (args == null)
                 throw new ArgumentNullException(nameof(args));
             handler?.Invoke(element, args);
-            var command = (ICommand)element.GetValue(commandProperty);
+            var command = commandProperty == null ? null : (ICommand)element.GetValue(commandProperty);
             if (command != null && command.CanExecute(args))
                 command.Execute(args);
         }

@@ -1,33 +1,12 @@
-// Stand-in for MR.Gestures (not served): Image with tap, pinch and pan gestures; the device calls the Raise* methods.
+// Stand-in for MR.Gestures (not served): Image with a tap gesture; the device calls RaiseTapped.
 using System;
-using System.Windows.Input;
 
 namespace MR.Gestures
 {
     public class Image : Xamarin.Forms.Image
     {
-        public static readonly Xamarin.Forms.BindableProperty TappedCommandProperty = Gesture.CommandProperty(nameof(TappedCommand), typeof(Image));
-        public static readonly Xamarin.Forms.BindableProperty PinchingCommandProperty = Gesture.CommandProperty(nameof(PinchingCommand), typeof(Image));
-        public static readonly Xamarin.Forms.BindableProperty PinchedCommandProperty = Gesture.CommandProperty(nameof(PinchedCommand), typeof(Image));
-        public static readonly Xamarin.Forms.BindableProperty PanningCommandProperty = Gesture.CommandProperty(nameof(PanningCommand), typeof(Image));
-        public static readonly Xamarin.Forms.BindableProperty PannedCommandProperty = Gesture.CommandProperty(nameof(PannedCommand), typeof(Image));
-
         public event EventHandler<TapEventArgs> Tapped;
-        public event EventHandler<PinchEventArgs> Pinching;
-        public event EventHandler<PinchEventArgs> Pinched;
-        public event EventHandler<PanEventArgs> Panning;
-        public event EventHandler<PanEventArgs> Panned;
 
-        public ICommand TappedCommand { get => (ICommand)GetValue(TappedCommandProperty); set => SetValue(TappedCommandProperty, value); }
-        public ICommand PinchingCommand { get => (ICommand)GetValue(PinchingCommandProperty); set => SetValue(PinchingCommandProperty, value); }
-        public ICommand PinchedCommand { get => (ICommand)GetValue(PinchedCommandProperty); set => SetValue(PinchedCommandProperty, value); }
-        public ICommand PanningCommand { get => (ICommand)GetValue(PanningCommandProperty); set => SetValue(PanningCommandProperty, value); }
-        public ICommand PannedCommand { get => (ICommand)GetValue(PannedCommandProperty); set => SetValue(PannedCommandProperty, value); }
-
-        public void RaiseTapped(TapEventArgs e) => Gesture.Raise(this, Tapped, TappedCommandProperty, e);
-        public void RaisePinching(PinchEventArgs e) => Gesture.Raise(this, Pinching, PinchingCommandProperty, e);
-        public void RaisePinched(PinchEventArgs e) => Gesture.Raise(this, Pinched, PinchedCommandProperty, e);
-        public void RaisePanning(PanEventArgs e) => Gesture.Raise(this, Panning, PanningCommandProperty, e);
-        public void RaisePanned(PanEventArgs e) => Gesture.Raise(this, Panned, PannedCommandProperty, e);
+        public void RaiseTapped(TapEventArgs e) => Gesture.Raise(this, Tapped, null, e);
     }
 }

@@ -39,24 +39,21 @@ namespace Plugin.Media.Abstractions
     /// <summary>A photo file on the device.</summary>
     public sealed class MediaFile : IDisposable
     {
+        readonly string _path;
         bool _disposed;
 
         public MediaFile(string path)
         {
-            Path = path ?? throw new ArgumentNullException(nameof(path));
-        }
-
-        public string Path { get; }
-
-        public Stream GetStream()
-        {
-            if (_disposed)
-                throw new ObjectDisposedException(nameof(MediaFile));
-            return File.OpenRead(Path);
+            _path = path ?? throw new ArgumentNullException(nameof(path));
         }
 
         /// <summary>The photo as stored; the files handed in are already upright.</summary>
-        public Stream GetStreamWithImageRotatedForExternalStorage() => GetStream();
+        public Stream GetStreamWithImageRotatedForExternalStorage()
+        {
+            if (_disposed)
+                throw new ObjectDisposedException(nameof(MediaFile));
+            return File.OpenRead(_path);
+        }
 
         public void Dispose() => _disposed = true;
     }

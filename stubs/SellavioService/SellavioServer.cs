@@ -27,7 +27,6 @@ namespace SellavioService
         public string Url { get; }
         /// <summary>The full endpoint: Url + "/SellavioService.svc".</summary>
         public string ServiceUrl => Url + Pad;
-        public int Port => new Uri(Url).Port;
         /// <summary>The live state the service works on.</summary>
         public Store Store { get; }
 
@@ -71,8 +70,6 @@ namespace SellavioService
 
         /// <summary>Completes when the host stops (Ctrl+C or SIGTERM for the command-line start).</summary>
         public Task WaitForShutdownAsync() => _app.WaitForShutdownAsync();
-
-        public Task StopAsync() => _app.StopAsync();
 
         public async ValueTask DisposeAsync()
         {

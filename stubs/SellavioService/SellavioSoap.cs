@@ -36,7 +36,7 @@ namespace SellavioService
             var a = _store.Account(accountName);
             if (a == null || a.Wachtwoord != password)
                 return new UserInfo { Error = "Onbekende gebruiker of onjuist wachtwoord" };
-            return _store.UserInfo(a, _store.NieuwToken(a, appId));
+            return _store.UserInfo(a, _store.NieuwToken(a));
         });
 
         public UserInfo GetUserInfo(string token) => Locked(() =>
@@ -55,7 +55,7 @@ namespace SellavioService
             return new AppLinkInfo
             {
                 Username = a.Naam,
-                User = _store.UserInfo(a, _store.NieuwToken(a, appId)),
+                User = _store.UserInfo(a, _store.NieuwToken(a)),
                 OpdrachtIds = link.OpdrachtIds.ToArray()
             };
         });

@@ -19,7 +19,7 @@ namespace Telerik.XamarinForms.Primitives
             BindableProperty.Create(nameof(AnimationContentWidthRequest), typeof(double), typeof(RadBusyIndicator), -1d);
 
         public static readonly BindableProperty AnimationTypeProperty =
-            BindableProperty.Create(nameof(AnimationType), typeof(AnimationType), typeof(RadBusyIndicator), AnimationType.Animation1);
+            BindableProperty.Create(nameof(AnimationType), typeof(AnimationType), typeof(RadBusyIndicator), AnimationType.Animation4);
 
         public RadBusyIndicator()
         {

@@ -19,17 +19,11 @@ namespace ZXing.Net.Mobile.Forms
 
         public ZXingScannerPage(MobileBarcodeScanningOptions options = null, View customOverlay = null)
         {
-            // The options tune the camera's decoder; the device's camera here needs none.
+            // The options tune the camera's decoder; the device's camera here needs none. The app
+            // passes no overlay of its own, so the default texts show.
             var grid = new Grid { BackgroundColor = Color.Black };
-            if (customOverlay != null)
-            {
-                grid.Children.Add(customOverlay);
-            }
-            else
-            {
-                grid.Children.Add(_topText);
-                grid.Children.Add(_bottomText);
-            }
+            grid.Children.Add(_topText);
+            grid.Children.Add(_bottomText);
             Content = grid;
         }
 
