@@ -18,9 +18,9 @@ namespace Xamarin.Forms.Platform.Android
         {
             var list = new List<Element>();
             var chain = Renderer.VisibleChain();
-            var popup = PopupNavigation.Instance.PopupStack.LastOrDefault();
-            if (popup == null) foreach (var page in chain) list.AddRange(page.ToolbarItems);
-            Walk(popup ?? chain.LastOrDefault(), list, new HashSet<Element>());
+            var top = Top(chain);
+            if (top == chain.LastOrDefault()) foreach (var page in chain) list.AddRange(page.ToolbarItems);
+            Walk(top, list, new HashSet<Element>());
             return list;
         });
 
@@ -51,10 +51,11 @@ namespace Xamarin.Forms.Platform.Android
                 .Concat(all.Where(e => string.Equals(TextOf(e)?.Trim(), text.Trim(), StringComparison.OrdinalIgnoreCase)));
             if (hits.Any(TryTap)) return;
             var shown = hits.FirstOrDefault();
+            var at = all.IndexOf(shown);
             foreach (var around in new[] { shown?.Parent, shown?.Parent?.Parent })
             {
                 var near = all.Where(e => e != shown && Reacts(e) && Within(e, around)).ToList();
-                var beside = near.FirstOrDefault(e => all.IndexOf(e) > all.IndexOf(shown)) ?? near.FirstOrDefault();
+                var beside = near.FirstOrDefault(e => all.IndexOf(e) > at) ?? near.FirstOrDefault();
                 if (beside != null) { Act(beside); return; }
             }
             throw new InvalidOperationException($"Nothing to tap showing '{text}'. On screen:\n  {string.Join("\n  ", Texts())}");
@@ -85,9 +86,9 @@ namespace Xamarin.Forms.Platform.Android
                 ?? throw new InvalidOperationException("Nothing to pinch on this page.");
             if (view is MR.Gestures.AbsoluteLayout layout)
             {
-                var touches = new[] { new Point(view.Width / 4, view.Height / 2), new Point(view.Width * 3 / 4, view.Height / 2) };
-                layout.RaisePinching(new PinchEventArgs { TotalScale = scale, Touches = touches });
-                layout.RaisePinched(new PinchEventArgs { TotalScale = scale, Touches = touches });
+                var fingers = new PinchEventArgs { TotalScale = scale, Touches = new[] { new Point(view.Width / 4, view.Height / 2), new Point(view.Width * 3 / 4, view.Height / 2) } };
+                layout.RaisePinching(fingers);
+                layout.RaisePinched(fingers);
                 return;
             }
             var pinch = view.GestureRecognizers.OfType<PinchGestureRecognizer>().First();
@@ -102,8 +103,9 @@ namespace Xamarin.Forms.Platform.Android
         {
             var layout = Elements().OfType<MR.Gestures.AbsoluteLayout>().FirstOrDefault()
                 ?? throw new InvalidOperationException("Nothing to pan on this page.");
-            layout.RaisePanning(new PanEventArgs { TotalDistance = new Point(dx, dy) });
-            layout.RaisePanned(new PanEventArgs { TotalDistance = new Point(dx, dy) });
+            var finger = new PanEventArgs { TotalDistance = new Point(dx, dy) };
+            layout.RaisePanning(finger);
+            layout.RaisePanned(finger);
         });
 
         /// <summary>The phone's back button: closes the top popup, else the top modal page or the
@@ -141,7 +143,7 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The current page as text, one element a line: what `show` prints.</summary>
         public static string[] Texts() => Host.Invoke(() =>
         {
-            var page = (Page)PopupNavigation.Instance.PopupStack.LastOrDefault() ?? Renderer.VisibleChain().LastOrDefault();
+            var page = Top(Renderer.VisibleChain());
             var lines = new List<string> { $"Page: {page?.Title} ({page?.GetType().Name})" };
             foreach (var e in Elements())
             {
@@ -161,6 +163,9 @@ namespace Xamarin.Forms.Platform.Android
             }
             return lines.ToArray();
         });
+
+        /// <summary>What the user sees on top of the visible chain: the top popup, else the page shown.</summary>
+        static Page Top(List<Page> chain) => (Page)PopupNavigation.Instance.PopupStack.LastOrDefault() ?? chain.LastOrDefault();
 
         static string PlaceholderOf(InputView i) => i switch { Entry e => e.Placeholder, Editor e => e.Placeholder, SearchBar s => s.Placeholder, _ => null };
 

@@ -54,18 +54,12 @@ namespace caldeVia.Launcher
                         case "link": Host.OpenLink(new Uri(rest)); break;
                         case "back": Screen.Back(); break;
                         case "tapat": // several points: quick taps one after the other
-                            var points = Numbers(rest);
-                            if (points.Length < 2 || points.Length % 2 != 0) throw new ArgumentException("tapat <x> <y> [<x> <y> ...]");
+                            var points = Numbers(rest, "tapat <x> <y> [<x> <y> ...]", n => n >= 2 && n % 2 == 0);
                             for (int i = 0; i < points.Length; i += 2) Screen.TapAt(points[i], points[i + 1]);
                             break;
-                        case "pinch":
-                            var scale = Numbers(rest);
-                            if (scale.Length != 1) throw new ArgumentException("pinch <scale>");
-                            Screen.Pinch(scale[0]);
-                            break;
+                        case "pinch": Screen.Pinch(Numbers(rest, "pinch <scale>", n => n == 1)[0]); break;
                         case "pan":
-                            var distance = Numbers(rest);
-                            if (distance.Length != 2) throw new ArgumentException("pan <dx> <dy>");
+                            var distance = Numbers(rest, "pan <dx> <dy>", n => n == 2);
                             Screen.Pan(distance[0], distance[1]);
                             break;
                         case "scan": // the camera sees a QR code holding this text
@@ -79,7 +73,12 @@ namespace caldeVia.Launcher
             }
         }
 
-        static double[] Numbers(string text) => text.Split(' ', StringSplitOptions.RemoveEmptyEntries)
-            .Select(n => double.Parse(n, CultureInfo.InvariantCulture)).ToArray();
+        /// <summary>The numbers of a command's arguments; usage is the error when their count doesn't fit.</summary>
+        static double[] Numbers(string text, string usage, Func<int, bool> fits)
+        {
+            var numbers = text.Split(' ', StringSplitOptions.RemoveEmptyEntries)
+                .Select(n => double.Parse(n, CultureInfo.InvariantCulture)).ToArray();
+            return fits(numbers.Length) ? numbers : throw new ArgumentException(usage);
+        }
     }
 }
