@@ -147,6 +147,34 @@ namespace caldeVia.Tests
             telefoon.WachtOp("Sparingen");
             Assert.Equal("Wand", Opgeslagen(101, 1).WandVloer);
             Assert.False(Opgeslagen(101, 1).Gewijzigd);
+
+            // Back closes a choice list without choosing; a changed number alone asks on Annuleer.
+            Screen.Tap(Rij(1));
+            telefoon.WachtOp("Sparing");
+            Host.AutoAnswer = false;
+            try
+            {
+                Screen.Tap("Object");
+                Assert.True(Host.WaitFor(() => Host.Dialogs.Any(d => d.IsOpen)));
+                Screen.Back();
+                Host.WaitIdle();
+            }
+            finally
+            {
+                Host.AutoAnswer = true;
+            }
+            Assert.Equal("Wand", Telefoon.Keuze("Object").SelectedText);
+            AnnuleerNaGetal(telefoon, "Aantal");
+        }
+
+        /// <summary>Types a number, taps Annuleer and answers the question with Ja.</summary>
+        static void AnnuleerNaGetal(Telefoon telefoon, string veld)
+        {
+            int gevraagd = Host.Dialogs.Count(d => d.Title == "Annuleren");
+            Screen.Type(veld, "7");
+            Screen.Tap("Annuleer");
+            Assert.True(Host.WaitFor(() => Host.Dialogs.Count(d => d.Title == "Annuleren") == gevraagd + 1));
+            telefoon.WachtOp("Sparingen");
         }
 
         [Fact]
@@ -258,6 +286,10 @@ namespace caldeVia.Tests
             Assert.Equal(("Ruime sparing", 400, 350, "Meterkast links"), (doorvoer.SoortSparing, doorvoer.SparingHoogte, doorvoer.SparingBreedte, doorvoer.Locatie));
             Assert.True(doorvoer.Gewijzigd);
             Assert.Contains("Meterkast links", Screen.Texts());
+
+            Screen.Tap(Rij(1));
+            telefoon.WachtOp("Doorvoer instellen");
+            AnnuleerNaGetal(telefoon, "Sparing hoogte");
         }
     }
 }

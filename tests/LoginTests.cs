@@ -18,10 +18,22 @@ namespace caldeVia.Tests
         public void Login_JuistWachtwoord_BewaartAccountEnToontProjecten()
         {
             using var telefoon = new Telefoon();
-            telefoon.Login("Jan", "jan123");
-
-            telefoon.WachtOp("Projecten");
+            var console = Console.Out;
+            var uitvoer = new System.IO.StringWriter();
+            Console.SetOut(uitvoer);
+            try
+            {
+                telefoon.Login("Jan", "jan123");
+                telefoon.WachtOp("Projecten");
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
             var gebruiker = Assert.Single(App.Database.GetAllUsers());
+            // The analytics event names the user, not the session token.
+            Assert.Contains("AppCenter event: User ingelogd", uitvoer.ToString());
+            Assert.DoesNotContain(gebruiker.Token, uitvoer.ToString());
             Assert.Equal("jan", gebruiker.Username);
             Assert.Equal("B100", gebruiker.BedrijfId);
             Assert.True(gebruiker.MagOpdrAanmaken);

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using caldeVia.Helpers;
 using caldeVia.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -40,6 +41,20 @@ namespace caldeVia.Tests
             telefoon.WachtOpToast("Project gedownload");
             Assert.DoesNotContain("Zorgcentrum De Linde", Screen.Texts());
             Assert.True(telefoon.Service.Store.Project(101).CheckedOut);
+
+            // The session ends on the service between the check-out and the items' download.
+            var store = telefoon.Service.Store;
+            Host.Invoke(() =>
+            {
+                Screen.Tap("Kantoor Havenstraat");
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => { lock (store.Lock) return store.Project(102).CheckedOut; }, TimeSpan.FromSeconds(10)));
+                lock (store.Lock) store.Tokens.Clear();
+            });
+            Assert.StartsWith("Fout bij ophalen gegevens\n(", telefoon.WachtOpAlert("Fout").Message);
+            Host.WaitIdle();
+            Assert.Contains("Kantoor Havenstraat", Screen.Texts());
+            Assert.False(App.Database.GetOpdracht(102).CheckedOut);
+            Assert.Empty(Host.Errors);
 
             telefoon.Terug();
             telefoon.WachtOp("Projecten");
@@ -100,6 +115,15 @@ namespace caldeVia.Tests
             Assert.Equal("Project toevoegen", telefoon.Page.Title);
 
             Telefoon.Kies("Bedrijf", "Brandwerend Afdichten BV");
+            var adres = Settings.Url;
+            Settings.Url = "http://127.0.0.1:9";
+            Screen.Tap("Opslaan");
+            Assert.True(Host.WaitFor(() => Host.Dialogs.Count(d => d.Title == "Fout") == 3));
+            Assert.Equal("Het project is niet aangemaakt.", Host.Dialogs.Last().Message);
+            Host.WaitIdle();
+            Assert.Equal(("Project toevoegen", "Nieuwbouw Noord"), (telefoon.Page.Title, Screen.Find<Entry>(e => e.Placeholder == "Naam project").Text));
+
+            Settings.Url = adres;
             Screen.Tap("Opslaan");
 
             telefoon.WachtOp("Projecten");

@@ -142,6 +142,18 @@ namespace caldeVia.Tests
             Color Kleur(string code) => Screen.Find<Label>(l => l.Text == code).BackgroundColor;
             Assert.Equal((Color.Blue, (Color)System.Drawing.Color.DarkGray), (Kleur("A1"), Kleur("B2")));
 
+            // B2 can't be fetched: A1's drawing and description go, with a message.
+            var adres = caldeVia.Helpers.Settings.Url;
+            caldeVia.Helpers.Settings.Url = "http://127.0.0.1:9";
+            Screen.Tap("B2");
+            Assert.Equal("Fout bij ophalen tekening", telefoon.WachtOpAlert("Fout").Message);
+            Assert.True(Host.WaitFor(() => !vm.Busy));
+            Assert.Null(Beeld(beeld));
+            Assert.DoesNotContain("Kernboring met brandwerende kit", Screen.Texts());
+            caldeVia.Helpers.Settings.Url = adres;
+
+            Screen.Tap("A1");
+            Host.WaitIdle();
             Screen.Tap("B2");
             Assert.True(Host.WaitFor(() => !vm.Busy && Screen.Texts().Contains("Sparingruimte met schuim, steenwol en coating"), TimeSpan.FromSeconds(10)));
             Assert.Equal(ServiceBeeld(telefoon, "B2"), Beeld(beeld));
@@ -170,8 +182,9 @@ namespace caldeVia.Tests
             using var telefoon = new Telefoon();
             // PIR schaal leaves one afwerking, Coating: code D5, which has no image.
             Producttekening(telefoon, "S-0003", "Isolatie", "PIR schaal");
-            // The service has no image for D5: the page's image has nothing to load, so the renderer shows nothing.
-            Assert.ThrowsAny<Exception>(() => Beeld(Screen.Find<Xamarin.Forms.Image>(i => i.Parent is MR.Gestures.AbsoluteLayout)));
+            // The service has no image for D5: the page shows nothing and says so.
+            Assert.Equal("Fout bij ophalen tekening", telefoon.WachtOpAlert("Fout").Message);
+            Assert.Null(Beeld(Screen.Find<Xamarin.Forms.Image>(i => i.Parent is MR.Gestures.AbsoluteLayout)));
             Assert.Equal(new[] { "Page: Producttekening (ToonProductPagina)", "[ToolbarItem] Reset" }, Screen.Texts());
             Assert.Empty(Host.Errors);
         }

@@ -64,7 +64,8 @@ namespace Xamarin.Forms.Platform.Android
             Complete(dialog, button);
         }
 
-        static void Complete(Dialog dialog, string answer)
+        /// <summary>Ends a dialog with this button; null is the back button, which cancels it.</summary>
+        internal static void Complete(Dialog dialog, string answer)
         {
             lock (_all) { if (!dialog.IsOpen) return; dialog.IsOpen = false; dialog.Answer = answer; }
             Host.Print($"  -> {answer ?? "(dismissed)"}");

@@ -108,10 +108,17 @@ namespace Xamarin.Forms.Platform.Android
             layout.RaisePanned(finger);
         });
 
-        /// <summary>The phone's back button: closes the top popup, else the top modal page or the
-        /// MainPage handles it (a NavigationPage pops, a modal page is closed).</summary>
+        /// <summary>The phone's back button: cancels an open alert or action sheet, else closes the top
+        /// popup, else the top modal page or the MainPage handles it (a NavigationPage pops, a modal
+        /// page is closed).</summary>
         public static void Back() => Host.Invoke(() =>
         {
+            var dialog = Host.Dialogs.FirstOrDefault(d => d.IsOpen);
+            if (dialog != null)
+            {
+                DialogService.Complete(dialog, null);
+                return;
+            }
             if (PopupNavigation.Instance.PopupStack.Count > 0)
             {
                 PopupNavigation.Instance.PopAsync();

@@ -175,8 +175,9 @@ namespace caldeVia.Controls
                 Items = new string[0];
             }
             var action = await page.DisplayActionSheet(DropdownLabel, "Annuleer", null, Items);
-            // The cancel button returns its own text. Any other result is treated as a selection.
-            if (action != "Annuleer")
+            // The cancel button returns its own text, and dismissing the sheet returns null. Any
+            // other result is treated as a selection.
+            if (action != null && action != "Annuleer")
             {
                 // Picking the current value again raises no property change, so the callback would
                 // not run Command. It is run here instead. A different pick runs Command through

@@ -85,9 +85,9 @@ namespace caldeVia.Controls
                     break;
 
                 case DataTypes.Decimal:
-                    // The whole text must match or it becomes empty, e.g. "-3.5" stays but "1.2.3"
-                    // clears the field.
-                    value = System.Text.RegularExpressions.Regex.Match(value, @"^[-+]?\d*\.?\d*$").Value;
+                    // The whole text must match or the keystroke is undone, e.g. "-3.5" stays but
+                    // "1.2.3" goes back to "1.2".
+                    value = System.Text.RegularExpressions.Regex.IsMatch(value, @"^[-+]?\d*\.?\d*$") ? value : args.OldTextValue;
                     break;
 
                 case DataTypes.Text:

@@ -60,7 +60,8 @@ namespace caldeVia.Helpers
                     yield return child1;
                 }
 
-                foreach (var item in child.GetChildren<T>())
+                // Content that is not set yet has nothing to walk.
+                foreach (var item in child?.GetChildren<T>() ?? Enumerable.Empty<T>())
                 {
                     yield return item;
                 }

@@ -66,10 +66,10 @@ namespace caldeVia.ViewModels
         {
             await Task.Run(() =>
             {
-                // Runs off the UI thread; deleted openings are filtered out and the rest are
-                // ordered by opening number.
-                var list = App.Database.GetOpdrDoorvoeren(CurrentOpdracht.Id).Where(d => d.Verwijderd == false).OrderBy(d => d.DoorvoerNummer);
-                Items = new ObservableCollection<OpdrDoorvoer>(list);
+                // Reads off the UI thread; deleted openings are filtered out and the rest are
+                // ordered by opening number. The bound list is replaced on the UI thread.
+                var list = App.Database.GetOpdrDoorvoeren(CurrentOpdracht.Id).Where(d => d.Verwijderd == false).OrderBy(d => d.DoorvoerNummer).ToList();
+                Device.BeginInvokeOnMainThread(() => Items = new ObservableCollection<OpdrDoorvoer>(list));
             });
         }
 

@@ -49,6 +49,7 @@ namespace caldeVia.ViewModels
         private string _aantalDoorvoeren;
         private string _sparingHoogte;
         private string _sparingBreedte;
+        private string _origGetallen;
         private bool _fotoVoorActive;
         private bool _fotoNaActive;
         private bool _albumVoorActive;
@@ -151,6 +152,7 @@ namespace caldeVia.ViewModels
                 // Opslaan compare against it, so anything filled in here does not count as a user
                 // change.
                 _origItem = _editItem.ShallowCopy();
+                _origGetallen = Getallen();
             }
         }
 
@@ -260,7 +262,7 @@ namespace caldeVia.ViewModels
                     // With no photo, returns the embedded placeholder image for display only. The
                     // stored FotoVoor stays null, so a tap takes a new photo instead of opening
                     // the viewer.
-                    Stream imageStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("caldeVia.Camera.png");
+                    using (Stream imageStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("caldeVia.Camera.png"))
                     using (var ms = new MemoryStream())
                     {
                         imageStream.CopyTo(ms);
@@ -287,7 +289,7 @@ namespace caldeVia.ViewModels
                 {
                     // With no photo, returns the embedded placeholder image for display only. The
                     // stored FotoNa stays null, so a tap takes a new photo.
-                    Stream imageStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("caldeVia.Camera.png");
+                    using (Stream imageStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("caldeVia.Camera.png"))
                     using (var ms = new MemoryStream())
                     {
                         imageStream.CopyTo(ms);
@@ -636,6 +638,7 @@ namespace caldeVia.ViewModels
             SoortSparing = null;
             SparingHoogte = "0";
             SparingBreedte = "0";
+            Afdichting = null;
             Isolatie = null;
             Afwerking = null;
             Materiaal = null;
@@ -646,11 +649,11 @@ namespace caldeVia.ViewModels
 
         async Task<byte[]> GetPicture(bool useCamera)
         {
-            // Media must be initialised before camera or album calls. The same camera check also
-            // stops album picking on devices without a camera.
+            // Media must be initialised before camera or album calls. Only taking a photo needs
+            // a camera.
             await CrossMedia.Current.Initialize();
 
-            if (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported)
+            if (useCamera && (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported))
             {
                 await MessageService.ShowAsync("Geen camera", ":( Geen camera aanwezig.", "OK");
                 return null;
@@ -823,6 +826,9 @@ namespace caldeVia.ViewModels
             await Application.Current.MainPage.Navigation.PushAsync(_scanPage);
         }
 
+        /// <summary>The numeric fields as typed; they reach the item only in Opslaan.</summary>
+        private string Getallen() => string.Join(",", _doorvoerNummer, _doorvoerHoogte, _doorvoerBreedte, _doorvoerDiameter, _aantalDoorvoeren, _sparingBreedte, _sparingHoogte);
+
         public ICommand AnnuleerCommand { get; set; }
         private async void Annuleer()
         {
@@ -839,9 +845,9 @@ namespace caldeVia.ViewModels
 
             Busy = false;
 
-            // Asks for confirmation only when something differs from the snapshot. Otherwise the
-            // page closes straight away.
-            if (result.AreEqual == false)
+            // Asks for confirmation only when something differs from the snapshot, or a numeric
+            // field from its text at loading. Otherwise the page closes straight away.
+            if (result.AreEqual == false || Getallen() != _origGetallen)
             {
                 bool answer = await Application.Current.MainPage.DisplayAlert("Annuleren", "De wijzigingen zijn nog niet opgeslagen!. Toch sluiten?", "Ja", "Nee");
                 if (answer == true)

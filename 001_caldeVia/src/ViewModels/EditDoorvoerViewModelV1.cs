@@ -42,6 +42,7 @@ namespace caldeVia.ViewModels
         string _aantalDoorvoeren;
         string _sparingHoogte;
         string _sparingBreedte;
+        string _origGetallen;
 
         public EditDoorvoerViewModelV1()
         {
@@ -107,6 +108,7 @@ namespace caldeVia.ViewModels
                 // The snapshot is taken last, after numbering, clearing and list loading. Annuleer
                 // and Opslaan then see only what the user changed.
                 _origItem = _editItem.ShallowCopy();
+                _origGetallen = Getallen();
             }
         }
 
@@ -213,7 +215,7 @@ namespace caldeVia.ViewModels
                     return _editItem.FotoVoor;
                 else
                 {
-                    System.IO.Stream imageStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("caldeVia.Camera.png");
+                    using (System.IO.Stream imageStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("caldeVia.Camera.png"))
                     using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
                     {
                         imageStream.CopyTo(stream);
@@ -239,7 +241,7 @@ namespace caldeVia.ViewModels
                     return _editItem.FotoNa;
                 else
                 {
-                    System.IO.Stream imageStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("caldeVia.Camera.png");
+                    using (System.IO.Stream imageStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("caldeVia.Camera.png"))
                     using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
                     {
                         imageStream.CopyTo(stream);
@@ -532,9 +534,8 @@ namespace caldeVia.ViewModels
         {
             // The media plugin must be initialized before its availability flags are read.
             await CrossMedia.Current.Initialize();
-            // This check also runs for album picks, so a device without a camera cannot pick from
-            // the album either.
-            if (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported)
+            // Only taking a photo needs a camera; album picks go on without one.
+            if (useCamera && (!CrossMedia.Current.IsCameraAvailable || !CrossMedia.Current.IsTakePhotoSupported))
             {
                 await MessageService.ShowAsync("Geen camera", ":( Geen camera aanwezig.", "OK");
                 return null;
@@ -644,6 +645,9 @@ namespace caldeVia.ViewModels
             await Xamarin.Forms.Application.Current.MainPage.Navigation.PushAsync(_scanPage);
         }
 
+        /// <summary>The numeric fields as typed; they reach the item only in Opslaan.</summary>
+        private string Getallen() => string.Join(",", _doorvoerNummer, _doorvoerHoogte, _doorvoerBreedte, _doorvoerDiameter, _aantalDoorvoeren, _sparingBreedte, _sparingHoogte);
+
         public ICommand AnnuleerCommand { get; set; }
         private async void Annuleer()
         {
@@ -657,9 +661,9 @@ namespace caldeVia.ViewModels
                 compareres = comparelogic.Compare(_origItem, _editItem);
             });
             Busy = false;
-            // Any difference from the snapshot, however small, asks for confirmation before
-            // leaving. "Nee" keeps the page open.
-            if (!compareres.AreEqual)
+            // Any difference from the snapshot, however small, or in a numeric field from its text
+            // at loading, asks for confirmation before leaving. "Nee" keeps the page open.
+            if (!compareres.AreEqual || Getallen() != _origGetallen)
             {
                 if (await Application.Current.MainPage.DisplayAlert("Annuleren", "De wijzigingen zijn nog niet opgeslagen!. Toch sluiten?", "Ja", "Nee"))
                 {

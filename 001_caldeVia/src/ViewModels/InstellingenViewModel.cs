@@ -138,6 +138,7 @@ namespace caldeVia.ViewModels
                     var accounts = App.Database.GetAllUsers();
                     foreach (var account in accounts)
                     {
+                        user = null;
                         try
                         {
                             user = await sp.GetUserInfo(account.Token);
@@ -148,7 +149,7 @@ namespace caldeVia.ViewModels
                             melding = e.Message + ", " + e.InnerException?.Message;
                         }
 
-                        if (!error)
+                        if (user != null)
                         {
                             account.BedrijfId = user.BedrijfId;
                             account.BedrijfsNaam = user.BedrijfsNaam;
@@ -159,7 +160,7 @@ namespace caldeVia.ViewModels
                         }
                     }
 
-                    AccountItems = new ObservableCollection<Gebruiker>(App.Database.GetAllUsers());
+                    Device.BeginInvokeOnMainThread(() => AccountItems = new ObservableCollection<Gebruiker>(App.Database.GetAllUsers()));
 
                     if (accounts.Count == 1)
                     {
@@ -188,7 +189,7 @@ namespace caldeVia.ViewModels
                             }
                         }
                     }
-                    MessagingCenter.Send(new Message(), "AccountsGewijzigd");
+                    Device.BeginInvokeOnMainThread(() => MessagingCenter.Send(new Message(), "AccountsGewijzigd"));
                 });
 
                 Busy = false;
@@ -244,6 +245,7 @@ namespace caldeVia.ViewModels
                         }
                         foreach (Opdracht o in opdrOverig)
                             App.Database.DeleteOpdracht(o.Id);
+                        fout = !checkOutOk;
                         if (checkOutOk)
                         {
                             await sp.Logout(user.Token);

@@ -91,7 +91,7 @@ namespace caldeVia.ViewModels
                         };
                         App.Database.SaveUser(user);
                         Busy = false;
-                        Analytics.TrackEvent("User ingelogd", new Dictionary<string, string> { { "User", Username.ToLower() }, { "Token", info.Token } });
+                        Analytics.TrackEvent("User ingelogd", new Dictionary<string, string> { { "User", Username.ToLower() } });
                         App.Database.WriteLog("User " + Username + " ingelogd");
                         if (IsToevoegen)
                         {

@@ -130,8 +130,8 @@ namespace caldeVia.ViewModels
                 {
                     fout = true;
                 }
-                // A non-positive id counts as failure; nothing is stored locally and no message is
-                // shown.
+                // A non-positive id counts as failure; nothing is stored locally, a message is shown
+                // and the screen stays open with what was entered.
                 if (newId > 0 && fout == false)
                 {
 
@@ -158,8 +158,12 @@ namespace caldeVia.ViewModels
                     App.Database.SaveOpdracht(opd);
                     App.Database.WriteLog($"Project aangemaakt in app {opd.Id}, bedrijf {opd.BedrijfsNaam} ({opd.NaamProject},{opd.RuimteOmschrijving})");
                 }
-                // Sent even when creation failed, so the project list reloads and the screen
-                // closes in every case.
+                else
+                {
+                    Busy = false;
+                    await Application.Current.MainPage.DisplayAlert("Fout", "Het project is niet aangemaakt.", "OK");
+                    return;
+                }
                 MessagingCenter.Send<Message>(new Message(), "OpdrachtenGewijzigd");
                 Busy = false;
                 // SluitScherm must be set by the page before saving, or this throws.

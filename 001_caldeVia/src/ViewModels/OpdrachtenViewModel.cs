@@ -260,13 +260,15 @@ namespace caldeVia.ViewModels
             {
                 opdracht.Busy = true;
                 // Uploads pending changes before check-in. If another upload is already running,
-                // UploadOpdracht returns at once without uploading this project.
+                // UploadOpdracht returns at once without uploading this project; changes that are
+                // still unsent keep the project checked out.
                 await UploadOpdracht(opdracht);
                 try
                 {
                     try
                     {
-                        ok = await sp.CheckInOnlyOpdracht(opdracht.Id, App.Database.GetUserToken(opdracht.BedrijfId));
+                        if (App.Database.GetUpdatedOpdrDoorvoeren(opdracht.Id).Count == 0)
+                            ok = await sp.CheckInOnlyOpdracht(opdracht.Id, App.Database.GetUserToken(opdracht.BedrijfId));
                     }
                     catch (Exception)
                     {
@@ -285,14 +287,15 @@ namespace caldeVia.ViewModels
                     else
                     {
                         opdracht.Busy = false;
+                        await Application.Current.MainPage.DisplayAlert("Fout", "Het project is niet gesloten.", "OK");
                     }
                 }
                 catch (Exception)
                 {
                     opdracht.Busy = false;
                 }
-                // The log line is written whether or not the check-in succeeded.
-                App.Database.WriteLog($"Project {opdracht.Id} gesloten ({opdracht.NaamProject},{opdracht.RuimteOmschrijving})");
+                if (ok == true && fout == false)
+                    App.Database.WriteLog($"Project {opdracht.Id} gesloten ({opdracht.NaamProject},{opdracht.RuimteOmschrijving})");
             }
         }
         private async void OnOpslaan(object item)
@@ -348,9 +351,8 @@ namespace caldeVia.ViewModels
                 bool fout = false;
                 int id = opd.Id;
                 // The matching list item is marked busy as well, in case it is a different
-                // instance than opd. SingleOrDefault yields null when the id is missing, which
-                // then throws on the next line.
-                var opdr = Items.Single(i => i.Key == opd.BedrijfsNaam).SingleOrDefault(o => o.Id == id);
+                // instance than opd. A project no longer in the list marks only opd.
+                var opdr = Items.SingleOrDefault(i => i.Key == opd.BedrijfsNaam)?.SingleOrDefault(o => o.Id == id) ?? opd;
                 opdr.Busy = true;
                 opd.Busy = true;
                 string melding = "";
@@ -379,15 +381,14 @@ namespace caldeVia.ViewModels
                         }
                         catch (Exception e)
                         {
-                            // After the first failure fout stays true, so later records are still
-                            // sent but their results are ignored and their Gewijzigd flags stay
-                            // set.
+                            // After the first failure fout stays true for the message; the results
+                            // of later records are still applied.
                             fout = true;
                             Microsoft.AppCenter.Crashes.Crashes.TrackError(e, new Dictionary<string, string>() { { "Functie", "UploadDoorvoer" } });
                             melding = e.Message;
                         }
 
-                        if (fout == false && res != null)
+                        if (res != null)
                         {
                             if (res.Updated == true)
                             {

@@ -124,7 +124,7 @@ namespace caldeVia.ViewModels
                                         // that project, so it stays in the database and is not
                                         // counted.
                                         var group = Items.Single(i => i.Key == job.BedrijfsNaam);
-                                        group.Remove(job);
+                                        Device.BeginInvokeOnMainThread(() => group.Remove(job));
                                         App.Database.DeleteOpdracht(id);
                                         vervcount++;
                                     }
@@ -189,9 +189,9 @@ namespace caldeVia.ViewModels
                                 App.Database.SaveOpdracht(opdracht);
                             }
                         }
-                        // This setter runs on the background thread and raises property change
-                        // from there.
-                        Items = App.Database.GetOpdrachtenGrouped(false);
+                        // The list is replaced on the UI thread.
+                        var lijst = App.Database.GetOpdrachtenGrouped(false);
+                        Device.BeginInvokeOnMainThread(() => Items = lijst);
                     }
                 });
                 Busy = false;
@@ -279,22 +279,31 @@ namespace caldeVia.ViewModels
                             // A small value above zero shows progress at once, before the list of
                             // ids comes in.
                             job.Percentage = 0.001;
-                            // Exceptions thrown here or in the loop below are not caught by the
-                            // try above.
-                            int[] doorvoerIds = await sp.DownloadDoorvoerIds(job.Id, token);
-                            if (doorvoerIds.Length > 0)
+                            try
                             {
-                                foreach (int id in doorvoerIds)
+                                int[] doorvoerIds = await sp.DownloadDoorvoerIds(job.Id, token);
+                                if (doorvoerIds.Length > 0)
                                 {
-                                    DoorvoerInfo doorvoer = await sp.DownloadDoorvoer(id, token);
-                                    OpdrDoorvoer dv = Utilities.FromOpdrachtDoorvoer(doorvoer);
-                                    App.Database.SaveOpdrDoorvoer(dv);
+                                    foreach (int id in doorvoerIds)
+                                    {
+                                        DoorvoerInfo doorvoer = await sp.DownloadDoorvoer(id, token);
+                                        OpdrDoorvoer dv = Utilities.FromOpdrachtDoorvoer(doorvoer);
+                                        App.Database.SaveOpdrDoorvoer(dv);
 
-                                    counter++;
-                                    // Progress is a fraction of the whole, for example 3 of 12
-                                    // items gives 0.25.
-                                    job.Percentage = (double)counter / doorvoerIds.Length;
+                                        counter++;
+                                        // Progress is a fraction of the whole, for example 3 of 12
+                                        // items gives 0.25.
+                                        job.Percentage = (double)counter / doorvoerIds.Length;
+                                    }
                                 }
+                            }
+                            catch (Exception e)
+                            {
+                                // The project stays in this list, so a new tap downloads it again.
+                                job.Percentage = 0;
+                                job.Busy = false;
+                                await Application.Current.MainPage.DisplayAlert("Fout", $"Fout bij ophalen gegevens\n({e.Message})", "OK");
+                                return;
                             }
                         }
                         job.Percentage = 0;

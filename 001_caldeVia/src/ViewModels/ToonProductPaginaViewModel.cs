@@ -283,7 +283,10 @@ namespace caldeVia.ViewModels
                 }
                 catch (Exception)
                 {
-
+                    // The previous code's drawing and description do not stay under this code.
+                    Image = null;
+                    Omschrijving = "";
+                    await Application.Current.MainPage.DisplayAlert("Fout", "Fout bij ophalen tekening", "OK");
                 }
                 Busy = false;
             }
