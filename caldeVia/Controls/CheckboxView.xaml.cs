@@ -1,4 +1,3 @@
-using Telerik.XamarinForms.Common.Fonts;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,7 +1,6 @@
 using System;
 using caldeVia.Models;
 using caldeVia.ViewModels;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
