@@ -10,7 +10,7 @@ using Xunit;
 
 namespace caldeVia.Tests
 {
-    /// <summary>J17 open the app from an app link.</summary>
+    /// <summary>Opening the app from an app link.</summary>
     public class AppLinkTests
     {
         [Fact]

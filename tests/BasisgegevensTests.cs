@@ -4,7 +4,7 @@ using Xunit;
 
 namespace caldeVia.Tests
 {
-    /// <summary>J4: loading the base data in Instellingen.</summary>
+    /// <summary>Loading the base data in Instellingen.</summary>
     public class BasisgegevensTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace caldeVia.Tests
 {
-    /// <summary>J7 the item list, J8 the item form, J9 the version-1 form.</summary>
+    /// <summary>The item list, the item form and the version-1 form.</summary>
     public class DoorvoerTests
     {
         /// <summary>Jan with base data and the project open, on its item list.</summary>

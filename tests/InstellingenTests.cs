@@ -10,7 +10,7 @@ using Xunit;
 
 namespace caldeVia.Tests
 {
-    /// <summary>J14 accounts, J15 settings and app info, J16 the new-version notice.</summary>
+    /// <summary>Accounts, settings and app info, and the new-version notice.</summary>
     public class InstellingenTests
     {
         const string NieuweVersie = "Er is een nieuwe versie beschikbaar.";

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace caldeVia.Tests
 {
-    /// <summary>J2 log in and J3 the service address.</summary>
+    /// <summary>Logging in and the service address.</summary>
     public class LoginTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace caldeVia.Tests
 {
-    /// <summary>J5 open, J6 create, J12 upload and J13 close a project.</summary>
+    /// <summary>Opening, creating, uploading and closing a project.</summary>
     public class ProjectTests
     {
         static Opdracht Project(string naam) => Host.Invoke(() =>

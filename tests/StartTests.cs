@@ -7,7 +7,7 @@ using Xunit;
 
 namespace caldeVia.Tests
 {
-    /// <summary>J1: the start.</summary>
+    /// <summary>The start.</summary>
     public class StartTests
     {
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace caldeVia.Tests
 {
-    /// <summary>J10 the spot on the drawing (GetDoorvoerLocation) and J11 the product drawings (ToonProductPagina).</summary>
+    /// <summary>The spot on the drawing (GetDoorvoerLocation) and the product drawings (ToonProductPagina).</summary>
     public class TekeningTests
     {
         /// <summary>Logs in as jan, loads base data, opens project 101 and shows its items (Sparingen).</summary>

@@ -16,7 +16,7 @@ namespace caldeVia.Controls
             InitializeComponent();
         }
 
-        #region ValueProperty
+        #region SelectedTextProperty
 
         /// <summary>
         /// Binds two-way by default, so a selection made in the view flows back to the bound
@@ -25,7 +25,7 @@ namespace caldeVia.Controls
         public static readonly BindableProperty SelectedTextProperty =
                 BindableProperty.Create("SelectedText",
                                     typeof(string),
-                                    typeof(EntryView),
+                                    typeof(DropdownView),
                                     "",
                                     propertyChanged: (bindable, oldValue, newValue) =>
                                     {
@@ -57,7 +57,7 @@ namespace caldeVia.Controls
         public static readonly BindableProperty SelectedTextFontSizeProperty =
                 BindableProperty.Create("SelectedTextFontSize",
                                     typeof(double),
-                                    typeof(EntryView),
+                                    typeof(DropdownView),
                                     12.0);
 
         #endregion
@@ -67,12 +67,12 @@ namespace caldeVia.Controls
         public static readonly BindableProperty DropdownLabelProperty =
                 BindableProperty.Create("DropdownLabel",
                                     typeof(string),
-                                    typeof(EntryView),
+                                    typeof(DropdownView),
                                     null);
 
         #endregion
 
-        #region ItemsSourceProperty
+        #region ItemsProperty
 
         /// <summary>
         /// Two-way by default, matching SelectedText. Null is allowed and handled in the tap
@@ -81,7 +81,7 @@ namespace caldeVia.Controls
         public static readonly BindableProperty ItemsProperty =
                 BindableProperty.Create("Items",
                                     typeof(string[]),
-                                    typeof(EntryView),
+                                    typeof(DropdownView),
                                     new string[0],
                                     propertyChanged: (bindable, oldValue, newValue) =>
                                     {
@@ -129,7 +129,7 @@ namespace caldeVia.Controls
         public static readonly BindableProperty CommandProperty =
                 BindableProperty.Create("Command",
                                     typeof(ICommand),
-                                    typeof(EntryView),
+                                    typeof(DropdownView),
                                     null);
 
         public string SelectedText

@@ -74,7 +74,7 @@ namespace caldeVia.Controls
         public static readonly BindableProperty CaseProperty =
          BindableProperty.Create(propertyName: "Case",
          returnType: typeof(ExtendedEntry.CaseTypes),
-         declaringType: typeof(ExtendedEntry),
+         declaringType: typeof(EntryView),
          defaultValue: ExtendedEntry.CaseTypes.NoChange,
          defaultBindingMode: BindingMode.OneWay);
 
@@ -84,14 +84,14 @@ namespace caldeVia.Controls
         public static readonly BindableProperty MaxLengthProperty =
          BindableProperty.Create(propertyName: "MaxLength",
          returnType: typeof(int),
-         declaringType: typeof(ExtendedEntry),
+         declaringType: typeof(EntryView),
          defaultValue: 0,
          defaultBindingMode: BindingMode.OneWay);
 
         public static readonly BindableProperty DataTypeProperty =
          BindableProperty.Create(propertyName: "DataType",
          returnType: typeof(ExtendedEntry.DataTypes),
-         declaringType: typeof(ExtendedEntry),
+         declaringType: typeof(EntryView),
          defaultValue: ExtendedEntry.DataTypes.Text,
          defaultBindingMode: BindingMode.OneWay);
 
@@ -237,11 +237,10 @@ namespace caldeVia.Controls
             //Only for numeric or decimal entry
             if ((DataType == ExtendedEntry.DataTypes.Numeric || DataType == ExtendedEntry.DataTypes.Decimal))
             {
-                var entry = _entry;
                 // Only the exact text "0" is cleared, so "0.0" or "00" stay as typed.
-                if (entry.Text == "0")
+                if (_entry.Text == "0")
                 {
-                    entry.Text = "";
+                    _entry.Text = "";
                 }
             }
         }
@@ -253,12 +252,11 @@ namespace caldeVia.Controls
             //Only for numeric or decimal entry
             if ((DataType == ExtendedEntry.DataTypes.Numeric || DataType == ExtendedEntry.DataTypes.Decimal))
             {
-                var entry = _entry;
-                if (entry.Text == "")
+                if (_entry.Text == "")
                 {
                     // The "0" also flows back to EntryText through the Text binding, so the bound
                     // source never receives an empty numeric value.
-                    entry.Text = "0";
+                    _entry.Text = "0";
                 }
             }
         }

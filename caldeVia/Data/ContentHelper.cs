@@ -20,7 +20,7 @@ namespace caldeVia.Data
             DoorvoerV3[] doorvoerlijst = null;
             DoorvoerTypeV3[] doorvoertypelijst = null;
             ContentV2[] contentlijst = null;
-            ContentV2Merken[] Merkenlijst = null;
+            ContentV2Merken[] merkenlijst = null;
             string melding = "";
             ServiceProxy sp = new ServiceProxy();
             // All four downloads finish before anything local is touched, so a failure in any call
@@ -32,7 +32,7 @@ namespace caldeVia.Data
                 contentlijst = await sp.GetContentV2();
                 // Brands are requested with the tokens of every user stored on the device, not
                 // only the current one.
-                Merkenlijst = await sp.GetContentV2Merken(App.Database.GetAllUsers().Select(u => u.Token).ToList()); ;
+                merkenlijst = await sp.GetContentV2Merken(App.Database.GetAllUsers().Select(u => u.Token).ToList());
             }
             catch (System.Exception e)
             {
@@ -68,10 +68,10 @@ namespace caldeVia.Data
                         App.Database.SaveContentV2App(Utilities.FromContentV2(a));
                     }
                 }
-                if (Merkenlijst != null)
+                if (merkenlijst != null)
                 {
                     App.Database.WisDoorvoerContentV2Merken();
-                    foreach (var a in Merkenlijst)
+                    foreach (var a in merkenlijst)
                     {
                         App.Database.SaveContentV2MerkenApp(Utilities.FromContentV2Merken(a));
                     }

@@ -52,11 +52,11 @@ namespace caldeVia.Data
             }
         }
 
-        public List<Opdracht> GetOpdrachtenLijst(bool checkedOud = false)
+        public List<Opdracht> GetOpdrachtenLijst(bool checkedOut = false)
         {
             lock (Locker)
             {
-                List<Opdracht> opdrachten = _database.Table<Opdracht>().Where(i => i.CheckedOut == checkedOud).ToList();
+                List<Opdracht> opdrachten = _database.Table<Opdracht>().Where(i => i.CheckedOut == checkedOut).ToList();
                 foreach(var opdracht in opdrachten)
                 {
                     opdracht.AantalDoorvoeren = _database.Table<OpdrDoorvoer>().Count(d => d.OpdrachtId == opdracht.Id);
@@ -69,14 +69,14 @@ namespace caldeVia.Data
             }
         }
 
-        public ObservableCollection<ObservableGroupCollection<string, Opdracht>> GetOpdrachtenGrouped(bool checkedOud = false)
+        public ObservableCollection<ObservableGroupCollection<string, Opdracht>> GetOpdrachtenGrouped(bool checkedOut = false)
         {
             lock(Locker)
             {
 
                 // Jobs are grouped by company name for the list view. The lock is re-entered by
                 // GetOpdrachtenLijst on the same thread, which a Monitor lock allows.
-                return new ObservableCollection<ObservableGroupCollection<string, Opdracht>>(GetOpdrachtenLijst(checkedOud).OrderBy(o => o.BedrijfsNaam)
+                return new ObservableCollection<ObservableGroupCollection<string, Opdracht>>(GetOpdrachtenLijst(checkedOut).OrderBy(o => o.BedrijfsNaam)
                     .GroupBy(o => o.BedrijfsNaam)
                     .Select(o => new ObservableGroupCollection<string, Opdracht>(o)).ToList());
             }
@@ -546,7 +546,7 @@ namespace caldeVia.Data
         {
             lock (Locker)
             {
-                return _database.Table<DbDoorvoerV2>().ToList().Where(d => d.Object == obj && d.Object == obj).Select(d => d.SoortDoorvoer).Distinct().OrderBy(d => d).ToArray();
+                return _database.Table<DbDoorvoerV2>().ToList().Where(d => d.Object == obj).Select(d => d.SoortDoorvoer).Distinct().OrderBy(d => d).ToArray();
             }
         }
 

@@ -49,49 +49,49 @@ namespace caldeVia.Helpers
         public static string Url
         {
             get => Preferences.Get(UrlKey, UrlDefault);
-            set => Preferences.Set(UrlKey, (string)value);
+            set => Preferences.Set(UrlKey, value);
         }
 
         public static string BasisGegevensVersie
         {
             get => Preferences.Get(BasisGegevensKey, BasisGegevensDefault);
-            set => Preferences.Set(BasisGegevensKey, (string)value);
+            set => Preferences.Set(BasisGegevensKey, value);
         }
 
         public static string UserName
         {
             get => Preferences.Get(UserKey, UserDefault);
-            set => Preferences.Set(UserKey, (string)value);
+            set => Preferences.Set(UserKey, value);
         }
 
         public static string FullName
         {
             get => Preferences.Get(FullNameKey, FullNameDefault);
-            set => Preferences.Set(FullNameKey, (string)value);
+            set => Preferences.Set(FullNameKey, value);
         }
 
         public static string Token
         {
             get => Preferences.Get(TokenKey, TokenDefault);
-            set => Preferences.Set(TokenKey, (string)value);
+            set => Preferences.Set(TokenKey, value);
         }
 
         public static string EmailAdres
         {
             get => Preferences.Get(EmailKey, EmailDefault);
-            set => Preferences.Set(EmailKey, (string)value);
+            set => Preferences.Set(EmailKey, value);
         }
 
         public static Boolean MagOpdrachtenAanmaken
         {
             get => Preferences.Get(OpdrAanmakenKey, OpdrAanmakenDefault);
-            set => Preferences.Set(OpdrAanmakenKey, (Boolean)value);
+            set => Preferences.Set(OpdrAanmakenKey, value);
         }
 
         public static string Monteur
         {
             get => Preferences.Get(MonteurKey, MonteurDefault);
-            set => Preferences.Set(MonteurKey, (string)value);
+            set => Preferences.Set(MonteurKey, value);
         }
 
         public static Boolean Validatie

@@ -106,7 +106,7 @@ namespace caldeVia.ViewModels
 
             if (!App.BasisGegevensGeladen)
             {
-                App.Toast($"Geen basisgegevens geladen\nVervers deze eerst in het Instellingen scherm");
+                App.Toast("Geen basisgegevens geladen\nVervers deze eerst in het Instellingen scherm");
                 return;
             }
 

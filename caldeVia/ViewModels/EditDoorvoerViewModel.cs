@@ -93,7 +93,7 @@ namespace caldeVia.ViewModels
                 // Adds the typed material for this opdracht and afwerking, selects the returned
                 // value, and reloads the brand list so the new entry shows up.
                 Materiaal = App.Database.AddMerkV2(_editItem.OpdrachtId, Afwerking, value);
-                MerkenItems = App.Database.GetMerkenV2(_editItem.OpdrachtId, Afwerking); ;
+                MerkenItems = App.Database.GetMerkenV2(_editItem.OpdrachtId, Afwerking);
             });
             MessagingCenter.Subscribe<Message>(this, "MateriaalToevoegenGeannuleerd", (sender) => 
             {

@@ -8,11 +8,9 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using VersionTracking = Xamarin.Essentials.VersionTracking;
 using Plugin.VersionTracking;
 using Plugin.DeviceInfo;
 using Microsoft.AppCenter;
-using Plugin.VersionTracking.Abstractions;
 using System.Collections.ObjectModel;
 
 namespace caldeVia.ViewModels
@@ -31,8 +29,7 @@ namespace caldeVia.ViewModels
             DoorvoerQR = Settings.DoorvoerQR;
             _backgroundSyncOrig = BackgroundSync;
             AppId = CrossDeviceInfo.Current.Id;
-            IVersionTracking vt = CrossVersionTracking.Current;
-            AppVersie = vt.CurrentVersion;
+            AppVersie = CrossVersionTracking.Current.CurrentVersion;
             Monteur = Settings.Monteur;
 
 
@@ -131,9 +128,7 @@ namespace caldeVia.ViewModels
                 {
                     ServiceProxy sp = new ServiceProxy();
                     ContentHelper ch = new ContentHelper();
-                    (bool, string) x = await ch.Sync();
-                    error = x.Item1;
-                    melding = x.Item2;
+                    (error, melding) = await ch.Sync();
 
                     var accounts = App.Database.GetAllUsers();
                     foreach (var account in accounts)

@@ -17,7 +17,7 @@ namespace caldeVia.ViewModels
 {
     public class OpdrachtenViewModel : BaseViewModel
     {
-        private List<Gebruiker> _u;
+        private List<Gebruiker> _accountsMagAanmaken;
         private ObservableCollection<ObservableGroupCollection<string, Opdracht>> _items;
         private bool _magToevoegen;
         private bool _newVersionAvailable;
@@ -46,8 +46,8 @@ namespace caldeVia.ViewModels
             MessagingCenter.Subscribe<Message>(this, "AccountsGewijzigd", (sender) =>
             {
                 Accounts = App.Database.GetAllUsers();
-                _u = Accounts.Where(a => a.MagOpdrAanmaken).ToList();
-                MagToevoegen = (_u.Count > 0);
+                _accountsMagAanmaken = Accounts.Where(a => a.MagOpdrAanmaken).ToList();
+                MagToevoegen = (_accountsMagAanmaken.Count > 0);
                 LoadOpdrachten();
             });
 
@@ -62,8 +62,8 @@ namespace caldeVia.ViewModels
             if ( FirstAppearing == true )
             {
                 Accounts = App.Database.GetAllUsers();
-                _u = Accounts.Where(a => a.MagOpdrAanmaken).ToList();
-                MagToevoegen = (_u.Count > 0);
+                _accountsMagAanmaken = Accounts.Where(a => a.MagOpdrAanmaken).ToList();
+                MagToevoegen = (_accountsMagAanmaken.Count > 0);
                 LoadOpdrachten();
                 CheckAppStore();
 
@@ -116,8 +116,7 @@ namespace caldeVia.ViewModels
                 // until after 20:00.
                 if (ts.TotalHours > 12)
                 {
-                    bool b = await Plugin.LatestVersion.CrossLatestVersion.Current.IsUsingLatestVersion();
-                    NewVersionAvailable = !b;
+                    NewVersionAvailable = !await Plugin.LatestVersion.CrossLatestVersion.Current.IsUsingLatestVersion();
                     Settings.LastUpdateCheck = DateTime.Now;
                 }
             }
@@ -222,7 +221,7 @@ namespace caldeVia.ViewModels
         {
             if (_syncRunning == false)
             { 
-                await Xamarin.Essentials.Browser.OpenAsync($"https://products.example/product-selector", BrowserLaunchMode.SystemPreferred);
+                await Xamarin.Essentials.Browser.OpenAsync("https://products.example/product-selector", BrowserLaunchMode.SystemPreferred);
             }
         }
 

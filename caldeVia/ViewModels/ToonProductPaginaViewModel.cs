@@ -166,7 +166,7 @@ namespace caldeVia.ViewModels
         /// Holds the scale after the last finished pinch, and each new pinch multiplies from this
         /// value.
         /// </summary>
-        private double _scale = 1.0f;
+        private double _scale = 1.0;
         private bool _pinching;
 
         public ICommand PinchedCommand { get; set; }

@@ -14,8 +14,7 @@ namespace caldeVia.Views
             // The view model is created here only: a second one from the XAML would stay subscribed
             // to the item messages with an empty list.
             InitializeComponent();
-            DoorvoerLijstViewModel viewmodel = new DoorvoerLijstViewModel { CurrentOpdracht = item, Navigation = this.Navigation };
-            BindingContext = viewmodel;
+            BindingContext = new DoorvoerLijstViewModel { CurrentOpdracht = item, Navigation = this.Navigation };
         }
     }
 }

@@ -15,14 +15,12 @@ namespace caldeVia.Views
 
             // Replaces the view model the XAML creates in ContentPage.BindingContext, so the one
             // bound at runtime carries IsToevoegen, Navigation and OnToevoegen.
-            LoginSchermViewModel loginSchermViewModel = new LoginSchermViewModel
+            BindingContext = new LoginSchermViewModel
             {
                 IsToevoegen = toevoegen,
                 Navigation = Navigation,
                 OnToevoegen = onToevoegen
             };
-
-            BindingContext = loginSchermViewModel;
         }
 
         /// <summary>
